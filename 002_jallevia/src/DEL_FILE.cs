@@ -1,4 +1,4 @@
-using jallevia.Globalspace;
+using Globalspace;
 using System;
 using System.Data.OleDb;
 using System.Threading;

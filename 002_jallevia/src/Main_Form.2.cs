@@ -16,6 +16,33 @@ namespace jallevia
 {
     public partial class Main_Form : System.Windows.Forms.Form
     {
+        //备份
+        public bool backuping = false;                      //正在备份
+        public bool backuping1 = false;                     //备份线程1正在上传
+        public bool backuping2 = false;                     //备份线程2正在上传
+        public int[] arr_up_stat = new int[Globalspace.Soft_Global.User_Max_file / 1048576 + 2];   //块状态
+        public DateTime f_bg_time;                          //备份开始时间
+        public int f_listid;                                //备份文件列表ID
+        public string f_fid;                                //备份文件指纹
+        public string f_md5;                                //备份文件服务器ID
+        public string f_name;                               //备份文件名称
+        public string f_root;                               //备份根目录
+        public string f_sub;                                //备份子目录
+        public string f_fullname;                           //备份文件本地路径
+        public string f_updtime;                            //备份文件更新时间
+        public string f_up_parts;                           //服务器已收到的分段
+        public string f_wsvc_ret;                           //服务调用结果
+        public int f_status;                                //备份文件状态
+        public long f_up_fsize;                             //已上传字节数
+        public int f_c_part, f_c_part1, f_c_part2;          //当前上传分段数
+        public int f_t_part;                                //文件总分段数
+        public long f_c_size;                               //已上传字节数
+        public long f_t_size;                               //文件字节数
+        public int tmp_times = 0;
+        public Thread th_backup, th_backup1, th_backup2, th_filemonitor;
+        public bool th_filemonitor_end = false;
+        public miravelService wsvc_backup, wsvc_backup1, wsvc_backup2;
+
         #region/*-------计时器相关功能-------*/
         #region/*-------文件备份的状态信息-------*/
         /// <summary>
@@ -357,7 +384,7 @@ namespace jallevia
                 wsvc_backup = null;
             }
             wsvc_backup = new miravelWebService.miravelService();
-            wsvc_backup.Url = "https://" + Globalspace.Soft_Global.User_BLSvr + ".backup.example/miravel_webservice/miravelService.asmx";
+            wsvc_backup.Url = string.Format(Properties.Settings.Default.backup_upload_url, Globalspace.Soft_Global.User_BLSvr);
 
             miravelWebService.r_files_upload_check rs_json = new miravelWebService.r_files_upload_check();
             sec_str = Globalspace.Soft_Global.GetEncCode("WSVC_FILES_UPLOAD_CHECK", "YOUR_APP_KEY", Globalspace.Soft_Global.User_acc);
@@ -492,7 +519,7 @@ namespace jallevia
                 wsvc_backup1 = null;
             }
             wsvc_backup1 = new miravelWebService.miravelService();
-            wsvc_backup1.Url = "https://" + Globalspace.Soft_Global.User_BLSvr + ".backup.example/miravel_webservice/miravelService.asmx";
+            wsvc_backup1.Url = string.Format(Properties.Settings.Default.backup_upload_url, Globalspace.Soft_Global.User_BLSvr);
 
             miravelWebService.r_files_upload rs_json = new miravelWebService.r_files_upload();
             sec_str = Globalspace.Soft_Global.GetEncCode("WSVC_FILES_UPLOAD_COMP", "YOUR_APP_KEY", Globalspace.Soft_Global.User_acc);
@@ -613,7 +640,7 @@ namespace jallevia
                 wsvc_backup2 = null;
             }
             wsvc_backup2 = new miravelWebService.miravelService();
-            wsvc_backup2.Url = "https://" + Globalspace.Soft_Global.User_BLSvr + ".backup.example/miravel_webservice/miravelService.asmx";
+            wsvc_backup2.Url = string.Format(Properties.Settings.Default.backup_upload_url, Globalspace.Soft_Global.User_BLSvr);
 
             miravelWebService.r_files_upload rs_json = new miravelWebService.r_files_upload();
             sec_str = Globalspace.Soft_Global.GetEncCode("WSVC_FILES_UPLOAD_COMP", "YOUR_APP_KEY", Globalspace.Soft_Global.User_acc);
@@ -934,7 +961,7 @@ namespace jallevia
         {
             driver_info();
             //设置导航区为还原式
-            string f_path = Application.StartupPath + @"\UI\bg_restore1";
+            string f_path = Application.StartupPath + "/UI/bg_restore1";
             this.BackgroundImage = Image.FromFile(f_path);
 
             //Main_Restore_Pan
@@ -972,7 +999,7 @@ namespace jallevia
         private void Main_Restore_TAB_BTN1_Click(object sender, EventArgs e)
         {
             //设置导航区为还原式
-           string f_path = Application.StartupPath + @"\UI\bg_restore1";
+           string f_path = Application.StartupPath + "/UI/bg_restore1";
             this.BackgroundImage = Image.FromFile(f_path);
 
             //Main_Restore_Pan
@@ -984,7 +1011,7 @@ namespace jallevia
         private void Main_Restore_TAB_BTN2_Click(object sender, EventArgs e)
         {
              //设置导航区为还原式
-            string f_path = Application.StartupPath + @"\UI\bg_restore2";
+            string f_path = Application.StartupPath + "/UI/bg_restore2";
             this.BackgroundImage = Image.FromFile(f_path);
 
             //Main_Restore_Pan

@@ -37,7 +37,6 @@ namespace jallevia
 
         private ToolStripStatusLabel Main_Restore_SS_Lab1;
         private ToolStripProgressBar Main_Restore_SS_Bar;
-        private FolderBrowserDialog folderBrowserDialog1;
         private TextBox Main_Restore_Dir;
         private System.Windows.Forms.Timer Main_Restore_TMR_SVRFILE2;
         private System.Windows.Forms.Timer Main_Restore_TMR_LOCFILE;
@@ -45,7 +44,7 @@ namespace jallevia
         private ListView Main_Restore_LV1;
         private ListView Main_Restore_LV2;
         private ListView Main_Restore_LV3;
-        public int[] arr_dl_stat;           //块状态
+        public int[] arr_dl_stat = new int[Globalspace.Soft_Global.User_Max_file / 1048576 + 2];           //块状态
 
         //重置全部在下载列表状态
         private void Func_Restore_File_Reset()
@@ -377,7 +376,7 @@ namespace jallevia
             //获取要更新列表
             jallevia.miravelWebService.miravelService ws;
             ws = new jallevia.miravelWebService.miravelService();
-            ws.Url = "http://" + Globalspace.Soft_Global.User_BLSvr + ".backupsvc.example/miravel_webservice/miravelService.asmx";
+            ws.Url = string.Format(Properties.Settings.Default.backup_list_url, Globalspace.Soft_Global.User_BLSvr);
             jallevia.miravelWebService.r_filelist_comp r_filelist_comp = new jallevia.miravelWebService.r_filelist_comp();
 
             //加密认证码

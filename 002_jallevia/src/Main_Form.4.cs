@@ -13,38 +13,17 @@ namespace jallevia
 {
     public partial class Main_Form : Form
     {
-        public bool restoreing = false;
-        public int r_f_listid = 0;
-        public string r_f_name = "";
-        public string r_f_fid = "";
-        public string r_f_fpath = "";
-        public int r_f_c_part = 0;
-        public int r_f_t_part = 0;
-        public long r_f_c_size = 0L;
-        public long r_f_t_size = 0L;
         public int r_tmp_times = 0;
         public DateTime r_f_bg_time;
         public miravelWebService.miravelService wsvc_restore;
         public Thread th_restore;
-        public System.Data.DataTable dt_restore_files;
-        public System.Data.DataSet ds_restore_files;
-        public Thread th_restore_file_mon;
-        public bool th_restore_file_mon_end;
         public string r_dl_f_type = "";
-        public int[] arr_dl_stat;
 
         private Button Main_Restore_ED;
         private Button Main_Restore_BG;
-        private ToolStripStatusLabel Main_Restore_SS_Lab1;
-        private ToolStripProgressBar Main_Restore_SS_Bar;
         private ToolStripStatusLabel Main_Restore_SS_Lab2;
         private Button button4;
-        private System.Windows.Forms.Timer Main_Restore_TMR_LOCFILE;
         private System.Windows.Forms.Timer Main_Restore_TMR_RSING;
-        private CheckBox Main_Restore_CB1;
-        private ListView Main_Restore_LV1;
-        private ListView Main_Restore_LV2;
-        private ListView Main_Restore_LV3;
         private TreeView Main_Restore_TV1;
         private TreeView Main_Restore_TV2;
         private ToolStripStatusLabel Main_Restore_SS_Lab3;
@@ -382,7 +361,7 @@ namespace jallevia
                 wsvc_restore = null;
             }
             wsvc_restore = new miravelWebService.miravelService();
-            wsvc_restore.Url = "http://" + Soft_Global.User_BLSvr + ".backup-host.example/miravel_webservice/miravelService.asmx";
+            wsvc_restore.Url = string.Format(Properties.Settings.Default.backup_download_url, Soft_Global.User_BLSvr);
             r_files_download_comp = new miravelWebService.r_files_download_comp();
             p_v_ent = Soft_Global.GetEncCode("WSVC_FILES_DOWNLOAD_COMP", "YOUR_SERVICE_KEY", Soft_Global.User_acc);
             try

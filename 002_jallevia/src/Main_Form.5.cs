@@ -14,7 +14,7 @@ namespace jallevia
     public partial class Main_Form : System.Windows.Forms.Form
     {
         public bool sort;
-        public int currentCol;
+        public int currentCol = -1;
 
 
         public Point mouseOffset;
@@ -29,9 +29,7 @@ namespace jallevia
         private Label Main_Restore_Driver_LB2;
   
 
-        private TreeView Main_Restore_TV1;
 
-        private TreeView Main_Restore_TV2;
 
         private CheckBox Main_Setup_CB_AU_BAK;
         private CheckBox Main_Setup_CB_AU_LOGIN;
@@ -47,8 +45,7 @@ namespace jallevia
         private RadioButton SETUP_B_F_TYPE1;
 
 
-        public string r_f_type;
-        public string r_dl_f_type;
+        public string r_f_type = "";
 
 
         private void Main_Restore_TreeView_Init()

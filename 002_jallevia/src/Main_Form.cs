@@ -231,7 +231,7 @@ namespace jallevia
         {         
             // Image.FromFile throws if the file is missing, and it keeps the file open while the
             // image is in use.
-            string BackFile = Application.StartupPath + @"\UI\bg_backup";
+            string BackFile = Application.StartupPath + "/UI/bg_backup";
             BackgroundImage = System.Drawing.Image.FromFile(BackFile);
             Main_BackUp_Pan.Location = new Point(27, 222);
             Main_BackUp_Pan.Visible = true;
@@ -817,6 +817,144 @@ namespace jallevia
             Main_BackUp_Tss_lab2.Text = "";
             Main_BackUp_Tss_lab3.Text = "";
             Main_BackUp_Tss_lab4.Text = "";
+        }
+
+        public Main_Form()
+        {
+            InitializeComponent();
+        }
+
+        //窗体载入:系统设置初始化,载入导航页(首次载入显示备份页)
+        private void Main_Form_Load(object sender, EventArgs e)
+        {
+            Func_Main_Setup();
+            notifyIcon1.Visible = true;
+            HTML_UI.Navigate(new Uri(Application.StartupPath + "/UI/nav.html"));
+            if (Globalspace.Soft_Global.Auto_Small == "1")
+            {
+                //自动最小化
+                this.WindowState = FormWindowState.Minimized;
+            }
+        }
+
+        //导航页:按链接参数切换页面
+        private void HTML_UI_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            switch (e.Url.Query.TrimStart('?'))
+            {
+                case "restore": Func_Restore_Init(); break;
+                case "setup": Func_Show_Pan(Main_Setup_Pan); Func_Main_Setup(); break;
+                case "log": Func_Show_Pan(Main_BackUp_Log_Pan); Func_LOGListView(); break;
+                case "update": Func_Show_Pan(Pan_Upd_log); break;
+                case "vip": Func_Show_Pan(Main_Vip_Pan); break;
+                default: Func_BackUp_Init(); break;
+            }
+        }
+
+        //显示指定页面,隐藏其他页面
+        private void Func_Show_Pan(Panel pan)
+        {
+            foreach (Panel p in new Panel[] { Main_BackUp_Pan, Main_Restore_Pan, Main_Setup_Pan, Main_BackUp_Log_Pan, Pan_Upd_log, Main_Vip_Pan })
+            {
+                p.Visible = (p == pan);
+            }
+            pan.Location = new Point(27, 222);
+        }
+
+        //最小化到托盘
+        private void Main_Form_SizeChanged(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                this.Hide();
+                notifyIcon1.BalloonTipText = Main_BackUp_Tss_lab1.Text + " " + Main_Restore_SS_Lab1.Text;
+                notifyIcon1.ShowBalloonTip(3000);
+            }
+        }
+
+        //退出:停止备份与还原,复位未完成的文件
+        private void Main_Form_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (Main_BackUp_Btn_BG.Enabled == false)
+            {
+                Func_BK_ED();
+            }
+            if (Main_Restore_BG.Enabled == false)
+            {
+                Func_Restore_ED();
+            }
+            notifyIcon1.Visible = false;
+            Application.Exit();
+        }
+
+        //保存系统设置
+        private void Main_Setup_Btn1_Click(object sender, EventArgs e)
+        {
+            Globalspace.Soft_Global.Upload_Paths = Main_Setup_TB_UPDIR.Text.Trim();
+            Globalspace.Soft_Global.Download_Path = Main_Setup_TB_DOWNDIR.Text.Trim();
+            Globalspace.Soft_Global.Auto_Run = Main_Setup_CB_AU_RUN.Checked ? "1" : "0";
+            Globalspace.Soft_Global.Auto_Login = Main_Setup_CB_AU_LOGIN.Checked ? "1" : "0";
+            Globalspace.Soft_Global.Auto_BackUp = Main_Setup_CB_AU_BAK.Checked ? "1" : "0";
+            Globalspace.Soft_Global.Auto_Bk_Againt = Main_Setup_CB_Bk_Againt.Checked ? "1" : "0";
+            Globalspace.Soft_Global.Auto_Bk_MThread = Main_Setup_CB_MTHREAD.Checked ? "1" : "0";
+            Globalspace.Soft_Global.Auto_Small = Main_Setup_CB_SMALL.Checked ? "1" : "0";
+            Globalspace.Soft_Global.Tis_Flag = Main_Setup_CB_TIS.Checked ? "1" : "0";
+            Globalspace.Soft_Global.File_Mon_Time = (Main_Setup_CB_Mon.SelectedIndex + 1) * 1000;
+            Globalspace.Soft_Global.Que_Lists = Main_Setup_CB_Que.SelectedIndex + 1;
+            Globalspace.Soft_Global.Back_File_Type = SETUP_B_F_TYPE2.Checked ? "2" : (SETUP_B_F_TYPE3.Checked ? "3" : "1");
+            Globalspace.Soft_Global.Back_File_Ext = SETUP_B_F_EXT.Text.Trim();
+
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Upload_Path", Globalspace.Soft_Global.Upload_Paths);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Download_Path", Globalspace.Soft_Global.Download_Path);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Auto_Run", Globalspace.Soft_Global.Auto_Run);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Auto_Login", Globalspace.Soft_Global.Auto_Login);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Auto_BackUp", Globalspace.Soft_Global.Auto_BackUp);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Auto_Bk_Againt", Globalspace.Soft_Global.Auto_Bk_Againt);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Auto_Bk_MThread", Globalspace.Soft_Global.Auto_Bk_MThread);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Auto_Small", Globalspace.Soft_Global.Auto_Small);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Tis_Flag", Globalspace.Soft_Global.Tis_Flag);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "File_Mon_Time", Globalspace.Soft_Global.File_Mon_Time.ToString());
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Que_Lists", Globalspace.Soft_Global.Que_Lists.ToString());
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Back_File_Type", Globalspace.Soft_Global.Back_File_Type);
+            Globalspace.Soft_Global.WTRegedit("eBAK", "Back_File_Ext", Globalspace.Soft_Global.Back_File_Ext);
+
+            //开机自动运行
+            Microsoft.Win32.RegistryKey run = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+            if (Globalspace.Soft_Global.Auto_Run == "1")
+            {
+                run.SetValue("eBAK", "\"" + Application.ExecutablePath + "\"");
+            }
+            else
+            {
+                run.DeleteValue("eBAK", false);
+            }
+            run.Close();
+
+            //立即生效
+            Main_BackUp_BKDir.Text = Globalspace.Soft_Global.Upload_Paths;
+            Main_Restore_Dir.Text = Globalspace.Soft_Global.Download_Path;
+            TMR_TIS.Enabled = (Globalspace.Soft_Global.Tis_Flag == "1");
+        }
+
+        //托盘图标:还原窗口
+        private void notifyIcon1_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.Show();
+            this.WindowState = FormWindowState.Normal;
+            this.Activate();
+        }
+
+        //托盘图标:显示当前状态
+        private void notifyIcon1_MouseMove(object sender, MouseEventArgs e)
+        {
+            string tip = Main_BackUp_Tss_lab1.Text + " " + Main_Restore_SS_Lab1.Text;
+            notifyIcon1.Text = tip.Length > 63 ? tip.Substring(0, 63) : tip;
+        }
+
+        //托盘气泡关闭:恢复默认提示
+        private void notifyIcon1_BalloonTipClosed(object sender, EventArgs e)
+        {
+            notifyIcon1.BalloonTipText = "信息提示";
         }
     }
 

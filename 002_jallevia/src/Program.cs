@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using jallevia.Globalspace;
+using Globalspace;
 namespace jallevia
 {
     static class Program
@@ -74,8 +74,15 @@ namespace jallevia
             Process[] MyProcesses = Process.GetProcesses();
             foreach (Process MyProcess in MyProcesses)
             {
-                if (MyProcess.ProcessName.Equals(Process.GetCurrentProcess().ProcessName))
-                    count++;
+                try
+                {
+                    if (MyProcess.ProcessName.Equals(Process.GetCurrentProcess().ProcessName))
+                        count++;
+                }
+                catch (InvalidOperationException)
+                {
+                    //进程已退出,不计数
+                }
             }
             if (count <= 1)
                 return false;

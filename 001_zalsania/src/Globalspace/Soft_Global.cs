@@ -6,9 +6,9 @@ using System.IO.Compression;
 
 namespace Globalspace
 {
-    public class Soft_Global
+    public partial class Soft_Global
     {
-        public static string Soft_DBconn = "User ID=sa;Password=<password>;Initial Catalog=master;Data Source=127.0.0.1;Min Pool Size=10;";
+        public static string Soft_DBConn = "User ID=sa;Password=<password>;Initial Catalog=master;Data Source=127.0.0.1;Min Pool Size=10;";
         
 
         public static string Soft_OrigVer = ""; //软件原始版本号
@@ -21,7 +21,7 @@ namespace Globalspace
 
         public static bool User_Login = false;  //用户登录状态:已登录/未登录
         public static long User_uid; //已登录客户端ID
-        public static string User_name = "User_name";  //用户名称
+        public static string User_Name = "User_name";  //用户名称
         public static long User_Files = 123;    //已登录状态:文件数量统计
         public static long User_Space = 1000000000; //已登录状态:空间大小统计
         public static long User_Max_Space = 5000000000; //已登录状态:空间大小统计
