@@ -2,6 +2,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -19,7 +20,8 @@ namespace tests
         static int Main(string[] args)
         {
             string result = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestResult.xml");
-            NUnit.ConsoleRunner.Runner.Main(new string[] { typeof(Stand).Assembly.Location, "-domain:None", "-nologo", "-noshadow", "-result=" + result });
+            string[] run = { typeof(Stand).Assembly.Location, "-domain:None", "-nologo", "-noshadow", "-result=" + result };
+            NUnit.ConsoleRunner.Runner.Main(run.Concat(args).ToArray());
             XmlElement r = null;
             try { XmlDocument d = new XmlDocument(); d.Load(result); r = d.DocumentElement; } catch (Exception) { }
             int failed = r == null ? 1 : int.Parse(r.GetAttribute("failures")) + int.Parse(r.GetAttribute("errors"));
@@ -102,23 +104,46 @@ namespace tests
             while ((pid = FindProc(text, 0)) != 0) { try { Process.GetProcessById(pid).Kill(); } catch (Exception) { } Thread.Sleep(100); }
         }
 
-        // X 窗口 (xdotool): 等待标题为 name 的窗口, 向其发送按键
-        public static bool WindowKey(string name, string key, int ms)
+        // X 窗口 (xdotool): 等待标题为 name 的窗口, 返回其编号
+        public static string FindWindow(string name, int ms)
         {
             for (int t = 0; t <= ms; t += 500)
             {
                 foreach (string line in Sh("for w in $(xdotool search --name .); do echo $w $(xdotool getwindowname $w); done").Split('\n'))
-                {
-                    if (line.EndsWith(" " + name))
-                    {
-                        string id = line.Split(' ')[0];
-                        Sh("xdotool windowfocus " + id + "; xdotool key --window " + id + " " + key);
-                        return true;
-                    }
-                }
+                    if (line.EndsWith(" " + name)) return line.Split(' ')[0];
                 Thread.Sleep(500);
             }
+            return null;
+        }
+
+        public static bool WindowKey(string name, string key, int ms)
+        {
+            string id = FindWindow(name, ms);
+            if (id != null) Sh("xdotool windowfocus " + id + "; xdotool key --window " + id + " " + key);
+            return id != null;
+        }
+
+        // 进程内: 处理窗口消息, 直到 cond 成立 (至多 ms 毫秒)
+        public static bool Pump(Func<bool> cond, int ms)
+        {
+            for (int t = 0; t <= ms; t += 20)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                if (cond()) return true;
+                Thread.Sleep(20);
+            }
             return false;
+        }
+
+        // 进程内: 私有成员
+        public static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(o, args);
         }
 
         public static string Sh(string cmd)

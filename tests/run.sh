@@ -5,4 +5,4 @@ cd "$(dirname "$0")/.."
 xbuild /nologo /v:minimal backup.sln | grep -E "error|Warning\(s\)|Error\(s\)" || true
 test -f tests/bin/tests.exe
 cd tests/bin
-MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit MONO_PATH="$(pwd)/../../bin" xvfb-run -a -s "-screen 0 1280x1024x24" mono tests.exe
+MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit xvfb-run -a -s "-screen 0 1280x1024x24" mono tests.exe

@@ -19,7 +19,7 @@ namespace jallevia
             else
             {
                 Soft_Global.GetDBConn(Application.StartupPath);
-                string updateapps = Application.StartupPath + @"\" + "update.exe";
+                string updateapps = System.IO.Path.Combine(Application.StartupPath, "update.exe");
                 string updateargs;
                 if (args.Length > 0)
                 {

@@ -16,7 +16,7 @@ namespace zalsania
         static void Main(string[] args)
 
         {
-            string filename_exe = System.Windows.Forms.Application.StartupPath + "\\Main.exe";
+            string filename_exe = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Main.exe");
             if (args.Length > 0)
             {
                 string para1 = args[0];
@@ -96,7 +96,7 @@ namespace zalsania
 
         public static void Update_Close()
         {
-            string filename_exe = System.Windows.Forms.Application.StartupPath.ToString() + "\\Main.exe";
+            string filename_exe = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath.ToString(), "Main.exe");
             try
             {
                 string pm = "UPDATED|" + Globalspace.Soft_Global.Soft_Now_Ver;
