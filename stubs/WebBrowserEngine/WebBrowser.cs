@@ -175,15 +175,11 @@ namespace Mono.WebKit
                 Go("about:blank");
             }
 
-            public void Reload()
-            {
-                Go(0, true);
-            }
+            // A refresh raises no load events, as with the IE control; Mono's Control.OnEnabledChanged refreshes
+            // the browser whenever a modal dialog disables the form, which must not rerun the page's DocumentCompleted.
+            public void Reload() { }
 
-            public void Reload(ReloadOption option)
-            {
-                Go(0, true);
-            }
+            public void Reload(ReloadOption option) { }
 
             // Each load completes at once; nothing is left to stop.
             public void Stop() { }
