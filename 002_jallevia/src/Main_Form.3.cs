@@ -917,13 +917,13 @@ namespace jallevia
                 // Root gets exactly one trailing separator so a sibling like "D:\Restore2" does
                 // not pass a prefix test against "D:\Restore". Example: base "D:\Restore\" becomes
                 // root "D:\Restore\".
-                string root = Path.GetFullPath(basePath).TrimEnd('\\', '/') + "\\";
+                string root = Path.GetFullPath(basePath).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                 string full = Path.GetFullPath(path);
                 // A path equal to the base itself also counts as inside; the second test catches
                 // "D:\Restore" with no trailing separator. The comparison ignores case because
                 // Windows paths do.
                 return full.StartsWith(root, StringComparison.OrdinalIgnoreCase)
-                    || (full.TrimEnd('\\', '/') + "\\").Equals(root, StringComparison.OrdinalIgnoreCase);
+                    || (full.TrimEnd('\\', '/') + Path.DirectorySeparatorChar).Equals(root, StringComparison.OrdinalIgnoreCase);
             }
             catch (Exception)
             {
