@@ -1,6 +1,7 @@
 // Stand-in for System.Data.OleDb, which Mono does not implement; the Jet engine cannot be had here, so this hands on to SQLite (Mono.Data.Sqlite).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using Mono.Data.Sqlite;
@@ -9,10 +10,37 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbDataReader : DbDataReader
     {
-        readonly SqliteCommand command;
-        readonly SqliteDataReader reader;
+        readonly string[] names, typeNames;
+        readonly Type[] types;
+        readonly List<object[]> rows = new List<object[]>();
+        readonly int records;
+        int current = -1;
+        bool closed;
 
-        internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader) { this.command = command; this.reader = reader; }
+        // Reads the whole result at once and lets go of the statement, so SQLite's read lock is not held while the
+        // caller loops: Jet lets another connection change a table that a reader is still on (DEL_FILE deletes the
+        // rows it reads), SQLite would answer "database is locked".
+        internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader)
+        {
+            names = new string[reader.FieldCount];
+            typeNames = new string[reader.FieldCount];
+            types = new Type[reader.FieldCount];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = reader.GetName(i);
+                typeNames[i] = reader.GetDataTypeName(i);
+                types[i] = reader.GetFieldType(i) == typeof(long) ? typeof(int) : reader.GetFieldType(i);
+            }
+            while (reader.Read())
+            {
+                object[] row = new object[names.Length];
+                for (int i = 0; i < row.Length; i++) row[i] = JetValue(reader.GetValue(i));
+                rows.Add(row);
+            }
+            records = reader.RecordsAffected;
+            reader.Close();
+            command.Dispose();
+        }
 
         // SQLite integers come back as Int32 when they fit, as Jet's Long Integer does.
         internal static object JetValue(object v)
@@ -21,9 +49,9 @@ namespace System.Data.OleDb
             return v;
         }
 
-        public override object GetValue(int ordinal) { return JetValue(reader.GetValue(ordinal)); }
+        public override object GetValue(int ordinal) { return rows[current][ordinal]; }
         public override object this[int ordinal] { get { return GetValue(ordinal); } }
-        public override object this[string name] { get { return GetValue(reader.GetOrdinal(name)); } }
+        public override object this[string name] { get { return GetValue(GetOrdinal(name)); } }
         public override int GetValues(object[] values)
         {
             int n = Math.Min(values.Length, FieldCount);
@@ -31,20 +59,25 @@ namespace System.Data.OleDb
             return n;
         }
 
-        public override bool Read() { return reader.Read(); }
-        public override bool NextResult() { return reader.NextResult(); }
-        public override void Close() { reader.Close(); command.Dispose(); }
+        public override bool Read() { return ++current < rows.Count; }
+        public override bool NextResult() { return false; }
+        public override void Close() { closed = true; }
 
-        public override int Depth { get { return reader.Depth; } }
-        public override int FieldCount { get { return reader.FieldCount; } }
-        public override bool HasRows { get { return reader.HasRows; } }
-        public override bool IsClosed { get { return reader.IsClosed; } }
-        public override int RecordsAffected { get { return reader.RecordsAffected; } }
-        public override string GetName(int ordinal) { return reader.GetName(ordinal); }
-        public override int GetOrdinal(string name) { return reader.GetOrdinal(name); }
-        public override string GetDataTypeName(int ordinal) { return reader.GetDataTypeName(ordinal); }
-        public override Type GetFieldType(int ordinal) { Type t = reader.GetFieldType(ordinal); return t == typeof(long) ? typeof(int) : t; }
-        public override bool IsDBNull(int ordinal) { return reader.IsDBNull(ordinal); }
+        public override int Depth { get { return 0; } }
+        public override int FieldCount { get { return names.Length; } }
+        public override bool HasRows { get { return rows.Count > 0; } }
+        public override bool IsClosed { get { return closed; } }
+        public override int RecordsAffected { get { return records; } }
+        public override string GetName(int ordinal) { return names[ordinal]; }
+        public override int GetOrdinal(string name)
+        {
+            for (int i = 0; i < names.Length; i++)
+                if (string.Equals(names[i], name, StringComparison.OrdinalIgnoreCase)) return i;
+            throw new IndexOutOfRangeException(name);
+        }
+        public override string GetDataTypeName(int ordinal) { return typeNames[ordinal]; }
+        public override Type GetFieldType(int ordinal) { return types[ordinal]; }
+        public override bool IsDBNull(int ordinal) { return GetValue(ordinal) is DBNull; }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
 
         public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(GetValue(ordinal)); }
@@ -57,9 +90,24 @@ namespace System.Data.OleDb
         public override decimal GetDecimal(int ordinal) { return Convert.ToDecimal(GetValue(ordinal)); }
         public override DateTime GetDateTime(int ordinal) { return Convert.ToDateTime(GetValue(ordinal)); }
         public override string GetString(int ordinal) { return Convert.ToString(GetValue(ordinal)); }
-        public override char GetChar(int ordinal) { return reader.GetChar(ordinal); }
-        public override Guid GetGuid(int ordinal) { return reader.GetGuid(ordinal); }
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return reader.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return reader.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override char GetChar(int ordinal) { return Convert.ToChar(GetValue(ordinal)); }
+        public override Guid GetGuid(int ordinal) { object v = GetValue(ordinal); return v is Guid ? (Guid)v : new Guid(v.ToString()); }
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length)
+        {
+            byte[] b = (byte[])GetValue(ordinal);
+            if (buffer == null) return b.Length;
+            int n = (int)Math.Max(0, Math.Min(length, b.Length - dataOffset));
+            Array.Copy(b, dataOffset, buffer, bufferOffset, n);
+            return n;
+        }
+
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length)
+        {
+            string t = GetString(ordinal);
+            if (buffer == null) return t.Length;
+            int n = (int)Math.Max(0, Math.Min(length, t.Length - dataOffset));
+            t.CopyTo((int)dataOffset, buffer, bufferOffset, n);
+            return n;
+        }
     }
 }
