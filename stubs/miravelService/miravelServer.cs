@@ -104,8 +104,16 @@ namespace miravelServer
             ctx.Response.StatusCode = status;
             ctx.Response.ContentType = "text/xml; charset=utf-8";
             ctx.Response.ContentLength64 = b.Length;
-            ctx.Response.OutputStream.Write(b, 0, b.Length);
-            ctx.Response.OutputStream.Close();
+            try
+            {
+                ctx.Response.OutputStream.Write(b, 0, b.Length);
+                ctx.Response.OutputStream.Close();
+            }
+            catch (IOException)
+            {
+                //客户端已断开(如停止下载): 放弃这次应答, 服务继续运行
+                ctx.Response.Abort();
+            }
         }
 
         static string Envelope(string op, string ns, Reply rep)
