@@ -27,8 +27,14 @@ namespace tests
             int failed = r == null ? 1 : int.Parse(r.GetAttribute("failures")) + int.Parse(r.GetAttribute("errors"));
             int passed = r == null ? 0 : int.Parse(r.GetAttribute("total")) - failed - int.Parse(r.GetAttribute("not-run"));
             Console.WriteLine(passed + " passed, " + failed + " failed");
-            return failed == 0 && passed > 0 ? 0 : 1;
+            Console.Out.Flush();
+            // 立即退出: 不再运行窗体的终结器 (X 连接此时已不可用)
+            _exit(failed == 0 && passed > 0 ? 0 : 1);
+            return 1;
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern void _exit(int code);
 
         public static string Temp(string name)
         {
