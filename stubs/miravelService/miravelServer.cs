@@ -283,7 +283,8 @@ namespace miravelServer
         static int FType(string name)
         {
             string e = Path.GetExtension(name).ToLowerInvariant() + " ";
-            string[] g = { ".doc .docx .xls .xlsx .ppt .pdf .txt ", ".jpg .jpeg .png .gif .bmp ", ".mp3 .wav .wma ", ".avi .mp4 .rmvb .wmv ", ".rar .zip .7z ", ".exe .msi " };
+            //客户端的分类: 1 普通文件, 2 常用软件, 3 我的图片, 4 我的视频, 5 我的音乐 (0 无分类, 6 我的收藏 由用户设定)
+            string[] g = { ".doc .docx .xls .xlsx .ppt .pdf .txt .rar .zip .7z ", ".exe .msi ", ".jpg .jpeg .png .gif .bmp ", ".avi .mp4 .rmvb .wmv ", ".mp3 .wav .wma " };
             for (int i = 0; i < g.Length; i++)
                 if (e.Length > 2 && g[i].Contains(e)) return i + 1;
             return 0;
