@@ -10,206 +10,23 @@ namespace jallevia
     /// 批量属性调整：对一个分类("TYPE|n"，7为全部)或目录("PATH|x")下的全部服务器文件
     /// 逐个设置分类和共享属性，成功的文件同步更新本地记录。
     /// </summary>
-    public class BATCH_PRO : Form
+    public class BATCH_PRO : Property_From_Batch
     {
         public string ftype = "";       //调整范围，"TYPE|n"或"PATH|x"
-        #region 组件声明
 
-        private Label label1;
-        private Label label4;
-        private Label label5;
-        private Label Pro_Lab_Range;
-        private Label Pro_Lab_Stat;
-        private ComboBox Pro_CB_Ftype;
-        private GroupBox groupBox1;
-        private RadioButton Pro_RB_Private;
-        private RadioButton Pro_RB_Share;
-        private TextBox Pro_TB_SPwd;
-        private Button Pro_Btn_OK;
-        private Button Pro_Btn_Cancel;
-        #endregion
-        #region FORM代码
-
-        private void InitializeComponent()
-        {
-            label1 = new System.Windows.Forms.Label();
-            label4 = new System.Windows.Forms.Label();
-            label5 = new System.Windows.Forms.Label();
-            Pro_Lab_Range = new System.Windows.Forms.Label();
-            Pro_Lab_Stat = new System.Windows.Forms.Label();
-            Pro_CB_Ftype = new System.Windows.Forms.ComboBox();
-            groupBox1 = new System.Windows.Forms.GroupBox();
-            Pro_RB_Private = new System.Windows.Forms.RadioButton();
-            Pro_RB_Share = new System.Windows.Forms.RadioButton();
-            Pro_TB_SPwd = new System.Windows.Forms.TextBox();
-            Pro_Btn_OK = new System.Windows.Forms.Button();
-            Pro_Btn_Cancel = new System.Windows.Forms.Button();
-            groupBox1.SuspendLayout();
-            SuspendLayout();
-            // 
-            // label1
-            // 
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(20, 20);
-            label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(77, 12);
-            label1.TabIndex = 0;
-            label1.Text = "设置范围：";
-            // 
-            // Pro_Lab_Range
-            // 
-            Pro_Lab_Range.AutoEllipsis = true;
-            Pro_Lab_Range.Location = new System.Drawing.Point(100, 20);
-            Pro_Lab_Range.Name = "Pro_Lab_Range";
-            Pro_Lab_Range.Size = new System.Drawing.Size(280, 14);
-            Pro_Lab_Range.TabIndex = 1;
-            // 
-            // label4
-            // 
-            label4.AutoSize = true;
-            label4.Location = new System.Drawing.Point(20, 50);
-            label4.Name = "label4";
-            label4.Size = new System.Drawing.Size(65, 12);
-            label4.TabIndex = 2;
-            label4.Text = "文件分类：";
-            // 
-            // Pro_CB_Ftype
-            // 
-            Pro_CB_Ftype.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            Pro_CB_Ftype.FormattingEnabled = true;
-            Pro_CB_Ftype.Items.AddRange(new object[] {
-            "无分类文件",
-            "普通文件",
-            "常用软件",
-            "我的图片",
-            "我的视频",
-            "我的音乐",
-            "我的收藏"});
-            Pro_CB_Ftype.Location = new System.Drawing.Point(100, 46);
-            Pro_CB_Ftype.Name = "Pro_CB_Ftype";
-            Pro_CB_Ftype.Size = new System.Drawing.Size(150, 20);
-            Pro_CB_Ftype.TabIndex = 3;
-            // 
-            // groupBox1
-            // 
-            groupBox1.Controls.Add(Pro_RB_Private);
-            groupBox1.Controls.Add(Pro_RB_Share);
-            groupBox1.Controls.Add(label5);
-            groupBox1.Controls.Add(Pro_TB_SPwd);
-            groupBox1.Location = new System.Drawing.Point(20, 80);
-            groupBox1.Name = "groupBox1";
-            groupBox1.Size = new System.Drawing.Size(360, 95);
-            groupBox1.TabIndex = 4;
-            groupBox1.TabStop = false;
-            groupBox1.Text = "共享设置";
-            // 
-            // Pro_RB_Private
-            // 
-            Pro_RB_Private.AutoSize = true;
-            Pro_RB_Private.Checked = true;
-            Pro_RB_Private.Location = new System.Drawing.Point(20, 24);
-            Pro_RB_Private.Name = "Pro_RB_Private";
-            Pro_RB_Private.Size = new System.Drawing.Size(47, 16);
-            Pro_RB_Private.TabIndex = 0;
-            Pro_RB_Private.TabStop = true;
-            Pro_RB_Private.Text = "私有";
-            Pro_RB_Private.UseVisualStyleBackColor = true;
-            Pro_RB_Private.CheckedChanged += new System.EventHandler(Pro_RB_CheckedChanged);
-            // 
-            // Pro_RB_Share
-            // 
-            Pro_RB_Share.AutoSize = true;
-            Pro_RB_Share.Location = new System.Drawing.Point(100, 24);
-            Pro_RB_Share.Name = "Pro_RB_Share";
-            Pro_RB_Share.Size = new System.Drawing.Size(47, 16);
-            Pro_RB_Share.TabIndex = 1;
-            Pro_RB_Share.Text = "共享";
-            Pro_RB_Share.UseVisualStyleBackColor = true;
-            Pro_RB_Share.CheckedChanged += new System.EventHandler(Pro_RB_CheckedChanged);
-            // 
-            // label5
-            // 
-            label5.AutoSize = true;
-            label5.Location = new System.Drawing.Point(20, 60);
-            label5.Name = "label5";
-            label5.Size = new System.Drawing.Size(65, 12);
-            label5.TabIndex = 2;
-            label5.Text = "共享密码：";
-            // 
-            // Pro_TB_SPwd
-            // 
-            Pro_TB_SPwd.Enabled = false;
-            Pro_TB_SPwd.Location = new System.Drawing.Point(90, 56);
-            Pro_TB_SPwd.MaxLength = 32;
-            Pro_TB_SPwd.Name = "Pro_TB_SPwd";
-            Pro_TB_SPwd.Size = new System.Drawing.Size(150, 21);
-            Pro_TB_SPwd.TabIndex = 3;
-            // 
-            // Pro_Lab_Stat
-            // 
-            Pro_Lab_Stat.AutoEllipsis = true;
-            Pro_Lab_Stat.Location = new System.Drawing.Point(20, 188);
-            Pro_Lab_Stat.Name = "Pro_Lab_Stat";
-            Pro_Lab_Stat.Size = new System.Drawing.Size(360, 14);
-            Pro_Lab_Stat.TabIndex = 5;
-            // 
-            // Pro_Btn_OK
-            // 
-            Pro_Btn_OK.Location = new System.Drawing.Point(210, 212);
-            Pro_Btn_OK.Name = "Pro_Btn_OK";
-            Pro_Btn_OK.Size = new System.Drawing.Size(75, 25);
-            Pro_Btn_OK.TabIndex = 6;
-            Pro_Btn_OK.Text = "确定";
-            Pro_Btn_OK.UseVisualStyleBackColor = true;
-            Pro_Btn_OK.Click += new System.EventHandler(Pro_Btn_OK_Click);
-            // 
-            // Pro_Btn_Cancel
-            // 
-            Pro_Btn_Cancel.Location = new System.Drawing.Point(305, 212);
-            Pro_Btn_Cancel.Name = "Pro_Btn_Cancel";
-            Pro_Btn_Cancel.Size = new System.Drawing.Size(75, 25);
-            Pro_Btn_Cancel.TabIndex = 7;
-            Pro_Btn_Cancel.Text = "取消";
-            Pro_Btn_Cancel.UseVisualStyleBackColor = true;
-            Pro_Btn_Cancel.Click += new System.EventHandler(Pro_Btn_Cancel_Click);
-            // 
-            // BATCH_PRO
-            // 
-            AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            CancelButton = Pro_Btn_Cancel;
-            ClientSize = new System.Drawing.Size(400, 252);
-            Controls.Add(Pro_Btn_Cancel);
-            Controls.Add(Pro_Btn_OK);
-            Controls.Add(Pro_Lab_Stat);
-            Controls.Add(groupBox1);
-            Controls.Add(Pro_CB_Ftype);
-            Controls.Add(label4);
-            Controls.Add(Pro_Lab_Range);
-            Controls.Add(label1);
-            FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "BATCH_PRO";
-            ShowInTaskbar = false;
-            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            Text = "批量属性调整";
-            Load += new System.EventHandler(BATCH_PRO_Load);
-            groupBox1.ResumeLayout(false);
-            groupBox1.PerformLayout();
-            ResumeLayout(false);
-            PerformLayout();
-        }
-
-        #endregion
         public BATCH_PRO()
         {
-            InitializeComponent();
+            Name = "BATCH_PRO";
+            Text = "批量属性调整";
+            label1.Text = "设置范围：";
+            Pro_Lab_Counts.AutoSize = false;
+            Pro_Lab_Counts.AutoEllipsis = true;
+            Pro_Lab_Counts.Size = new System.Drawing.Size(280, 14);
         }
 
         #region 加载处理事件
 
-        private void BATCH_PRO_Load(object sender, EventArgs e)
+        protected override void Func_Init()
         {
             string[] type_txt = new string[] { "无分类文件", "普通文件", "常用软件", "我的图片", "我的视频", "我的音乐", "我的收藏", "全部文件" };
             string[] comd = ftype.Split('|');
@@ -217,66 +34,14 @@ namespace jallevia
             if (comd[0] == "TYPE")
             {
                 int n = Convert.ToInt32(comd[1]);
-                Pro_Lab_Range.Text = type_txt[n];
+                Pro_Lab_Counts.Text = type_txt[n];
                 if (n < 7)
                     Pro_CB_Ftype.SelectedIndex = n;
             }
             else
             {
-                Pro_Lab_Range.Text = comd[1];
+                Pro_Lab_Counts.Text = comd[1];
             }
-        }
-
-        #endregion
-        #region 按钮事件
-
-        private void Pro_RB_CheckedChanged(object sender, EventArgs e)
-        {
-            Pro_TB_SPwd.Enabled = Pro_RB_Share.Checked;
-        }
-
-        private void Pro_Btn_OK_Click(object sender, EventArgs e)
-        {
-            int attr = Pro_RB_Private.Checked ? 1 : 2;
-            string spwd = Pro_RB_Private.Checked ? "" : Pro_TB_SPwd.Text.Trim();
-            int newtype = Pro_CB_Ftype.SelectedIndex;
-            List<int> lids = new List<int>();
-            List<string> fids = new List<string>();
-            List<string> names = new List<string>();
-            Func_Get_Files(lids, fids, names);
-            int suc = 0;
-            int fail = 0;
-            string msg;
-            string lastmsg = "";
-            Pro_Btn_OK.Enabled = false;
-            Pro_Btn_Cancel.Enabled = false;
-            Cursor = Cursors.WaitCursor;
-            for (int i = 0; i < lids.Count; i++)
-            {
-                Pro_Lab_Stat.Text = "正在设置：" + names[i];
-                Pro_Lab_Stat.Refresh();
-                if (Property_From.Func_File_Attr(fids[i], attr, spwd, newtype, out msg))
-                {
-                    Property_From.Func_Upd_FileRec(lids[i], attr, newtype);
-                    suc++;
-                }
-                else
-                {
-                    fail++;
-                    lastmsg = msg;
-                }
-            }
-            Cursor = Cursors.Default;
-            string info = String.Format("批量调整结束，成功 {0} 个，失败 {1} 个。", suc, fail);
-            if (fail > 0)
-                info += "\r\n" + lastmsg;
-            MessageBox.Show(info, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            this.Close();
-        }
-
-        private void Pro_Btn_Cancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
 
         #endregion
@@ -285,7 +50,7 @@ namespace jallevia
         /// <summary>
         /// 取出调整范围内本账号的服务器文件(筛选方式同还原列表)
         /// </summary>
-        private void Func_Get_Files(List<int> lids, List<string> fids, List<string> names)
+        protected override void Func_Get_Files(List<int> lids, List<string> fids, List<string> names)
         {
             string[] comd = ftype.Split('|');
             string strSQL;

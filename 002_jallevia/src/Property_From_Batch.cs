@@ -1,5 +1,6 @@
 using Globalspace;
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace jallevia
@@ -12,17 +13,17 @@ namespace jallevia
     {
         #region 组件声明
 
-        private Label label1;
+        protected Label label1;
         private Label label4;
         private Label label5;
-        private Label Pro_Lab_Counts;
+        protected Label Pro_Lab_Counts;
         private Label Pro_Lab_Stat;
-        private ComboBox Pro_CB_Ftype;
+        protected ComboBox Pro_CB_Ftype;
         private GroupBox groupBox1;
-        private RadioButton Pro_RB_Private;
-        private RadioButton Pro_RB_Share;
-        private TextBox Pro_TB_SPwd;
-        private Button Pro_Btn_OK;
+        protected RadioButton Pro_RB_Private;
+        protected RadioButton Pro_RB_Share;
+        protected TextBox Pro_TB_SPwd;
+        protected Button Pro_Btn_OK;
         private Button Pro_Btn_Cancel;
         #endregion
         #region FORM代码
@@ -208,6 +209,12 @@ namespace jallevia
 
         private void Property_From_Batch_Load(object sender, EventArgs e)
         {
+            Func_Init();
+        }
+
+        //显示设置范围,并按第一个文件预选
+        protected virtual void Func_Init()
+        {
             Pro_Lab_Counts.Text = Soft_Global.Pro_Counts.ToString() + " 个";
             // The first selected file gives the preselected choices.
             int ftype = Soft_Global.Pro_Arr_Ftype[0];
@@ -218,6 +225,17 @@ namespace jallevia
                 Pro_RB_Share.Checked = true;
         }
 
+        //设置范围内的文件: 本地记录ID, 服务器文件ID, 文件名
+        protected virtual void Func_Get_Files(List<int> lids, List<string> fids, List<string> names)
+        {
+            for (int i = 0; i < Soft_Global.Pro_Counts; i++)
+            {
+                lids.Add(Soft_Global.Pro_Arr_Flistid[i]);
+                fids.Add(Soft_Global.Pro_Arr_Fid[i]);
+                names.Add(Soft_Global.Pro_Arr_Fname[i]);
+            }
+        }
+
         #endregion
         #region 按钮事件
 
@@ -226,11 +244,15 @@ namespace jallevia
             Pro_TB_SPwd.Enabled = Pro_RB_Share.Checked;
         }
 
-        private void Pro_Btn_OK_Click(object sender, EventArgs e)
+        protected void Pro_Btn_OK_Click(object sender, EventArgs e)
         {
             int attr = Pro_RB_Private.Checked ? 1 : 2;
             string spwd = Pro_RB_Private.Checked ? "" : Pro_TB_SPwd.Text.Trim();
             int ftype = Pro_CB_Ftype.SelectedIndex;
+            List<int> lids = new List<int>();
+            List<string> fids = new List<string>();
+            List<string> names = new List<string>();
+            Func_Get_Files(lids, fids, names);
             int suc = 0;
             int fail = 0;
             string msg;
@@ -238,13 +260,13 @@ namespace jallevia
             Pro_Btn_OK.Enabled = false;
             Pro_Btn_Cancel.Enabled = false;
             Cursor = Cursors.WaitCursor;
-            for (int i = 0; i < Soft_Global.Pro_Counts; i++)
+            for (int i = 0; i < lids.Count; i++)
             {
-                Pro_Lab_Stat.Text = "正在设置：" + Soft_Global.Pro_Arr_Fname[i];
+                Pro_Lab_Stat.Text = "正在设置：" + names[i];
                 Pro_Lab_Stat.Refresh();
-                if (Property_From.Func_File_Attr(Soft_Global.Pro_Arr_Fid[i], attr, spwd, ftype, out msg))
+                if (Property_From.Func_File_Attr(fids[i], attr, spwd, ftype, out msg))
                 {
-                    Property_From.Func_Upd_FileRec(Soft_Global.Pro_Arr_Flistid[i], attr, ftype);
+                    Property_From.Func_Upd_FileRec(lids[i], attr, ftype);
                     suc++;
                 }
                 else
