@@ -135,57 +135,16 @@ namespace jallevia
         #region 删除/恢复文件队列处理
 
         /// <summary>
-        /// 删除/恢复文件队列处理：只取标志与目标不同的文件
+        /// 删除/恢复文件队列处理
         /// </summary>
         private void Func_Dele_Que()
         {
             // Marking for deletion sets the flag to 0, taking the mark back sets it to 1.
             int flag = optype == 1 ? 0 : 1;
-            string[] comd = ftype.Split('|');
-            string strSQL;
-            int ndx;
-            if (comd[0] == "TYPE" && comd[1] == "7")
-            {
-                ndx = 0;
-                strSQL = "select fld_listid,fld_fid,fld_name from tbl_dl_svr_fileinfo where fld_acc=? and fld_flag<>? order by fld_updtime asc";
-            }
-            else if (comd[0] == "TYPE")
-            {
-                ndx = 1;
-                strSQL = "select fld_listid,fld_fid,fld_name from tbl_dl_svr_fileinfo where fld_acc=? and fld_flag<>? and fld_ftype=? order by fld_updtime asc";
-            }
-            else
-            {
-                ndx = 2;
-                strSQL = "select fld_listid,fld_fid,fld_name from tbl_dl_svr_fileinfo where fld_acc=? and fld_flag<>? and instr((fld_root+fld_sub),?)>0 order by fld_updtime asc";
-            }
             List<int> lids = new List<int>();
             List<string> fids = new List<string>();
             List<string> names = new List<string>();
-            OleDbConnection cnn = new OleDbConnection(Soft_Global.Soft_DBConn);
-            cnn.Open();
-            OleDbCommand cmd = new OleDbCommand();
-            cmd.Connection = cnn;
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.CommandText = strSQL;
-            cmd.Parameters.Add("@acc", OleDbType.VarChar, 64).Value = Soft_Global.User_acc;
-            cmd.Parameters.Add("@flag", OleDbType.TinyInt).Value = Convert.ToByte(flag);
-            if (ndx == 1)
-                cmd.Parameters.Add("@ftype", OleDbType.Integer).Value = Convert.ToInt32(comd[1]);
-            if (ndx == 2)
-                cmd.Parameters.Add("@path", OleDbType.VarChar, 255).Value = comd[1];
-            OleDbDataReader objRS = cmd.ExecuteReader();
-            while (objRS.Read())
-            {
-                lids.Add(Convert.ToInt32(objRS["fld_listid"].ToString()));
-                fids.Add(objRS["fld_fid"].ToString());
-                names.Add(objRS["fld_name"].ToString());
-            }
-            objRS.Close();
-            objRS.Dispose();
-            cmd.Dispose();
-            cnn.Close();
-            cnn.Dispose();
+            BATCH_PRO.Func_Get_Files(ftype, lids, fids, names);
 
             this.t_counts = lids.Count;
             for (int i = 0; i < lids.Count; i++)

@@ -47,10 +47,15 @@ namespace jallevia
         #endregion
         #region 读取调整范围内的文件
 
-        /// <summary>
-        /// 取出调整范围内本账号的服务器文件(筛选方式同还原列表)
-        /// </summary>
         protected override void Func_Get_Files(List<int> lids, List<string> fids, List<string> names)
+        {
+            Func_Get_Files(ftype, lids, fids, names);
+        }
+
+        /// <summary>
+        /// 取出范围内本账号的服务器文件(筛选方式同还原列表)，批量删除/恢复也用
+        /// </summary>
+        internal static void Func_Get_Files(string ftype, List<int> lids, List<string> fids, List<string> names)
         {
             string[] comd = ftype.Split('|');
             string strSQL;
