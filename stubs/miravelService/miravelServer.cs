@@ -211,7 +211,7 @@ namespace miravelServer
         {
             string fid = r.S("fileid");
             string[] f = Find(ReadList(r.Acc), fid);
-            if (f != null && long.Parse(f[2]) == r.L("t_size") && File.Exists(Path.Combine(AccDir(r.Acc), fid)))
+            if (f != null && long.Parse(f[2]) == r.L("t_size") && f[7] == r.S("upd_time") && File.Exists(Path.Combine(AccDir(r.Acc), fid)))
                 return new Reply("000", "文件已备份");
             return AddParts(new Reply("999", "可以上传"), PartDir(r.Acc, fid));
         }
