@@ -165,7 +165,8 @@ namespace Globalspace
 
             foreach (FileInfo fi in files)
             {
-                if (!Check_File_Ext(fi.Name) || fi.Length > User_Max_file)
+                //空文件没有可上传的分段(分段数为0),备份进度又以文件大小为除数,不备份
+                if (!Check_File_Ext(fi.Name) || fi.Length > User_Max_file || fi.Length == 0)
                 {
                     continue;
                 }
