@@ -42,8 +42,9 @@ namespace tests
             using (FileStream fs = new FileStream(pkg, FileMode.Append)) fs.Write(tail, 0, tail.Length);
             byte[] want = File.ReadAllBytes(pkg);
 
-            // 已在本地的分段不再下载: 第 2 段预先放一份不同的内容
+            // 已在本地的分段不再下载: 第 2 段预先放一份不同的内容; 上次写了一半的第 1 段重新下载
             Directory.CreateDirectory(Path.Combine(bin, "UPDATE"));
+            File.WriteAllBytes(Path.Combine(bin, "UPDATE/V1.12.00.EXE_1"), new byte[1000]);
             byte[] part2 = new byte[want.Length - 1048576];
             File.WriteAllBytes(Path.Combine(bin, "UPDATE/V1.12.00.EXE_2"), part2);
             Array.Copy(part2, 0, want, 1048576, part2.Length);

@@ -8,7 +8,7 @@ namespace Globalspace
 {
     public partial class Soft_Global
     {
-        public static string Soft_DBConn = "User ID=sa;Password=<password>;Initial Catalog=master;Data Source=127.0.0.1;Min Pool Size=10;";
+        public static string Soft_DBConn = ""; //本地数据库连接串,主程序由 GetDBConn 设置
         
 
         public static string Soft_OrigVer = ""; //软件原始版本号

@@ -106,9 +106,9 @@ namespace zalsania
                 ps_main.StartInfo.Arguments = pm;
                 ps_main.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             { 
-                
+                MessageBox.Show("主程序启动失败:" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
         }

@@ -184,7 +184,8 @@ namespace zalsania
                     f_partname = f_realname + "_" + i.ToString();
                     f_partname = f_filepath + "/" + f_partname;
 
-                    if (!File.Exists(f_partname))
+                    //只有长度完整的分段才算已下载,中断时写了一半的分段重新下载
+                    if (!File.Exists(f_partname) || new FileInfo(f_partname).Length != Math.Min(f_buffer * 1024L, Globalspace.Soft_Global.Soft_Now_Size - (i - 1) * f_buffer * 1024L))
                     {
                         result = ibaksvc.WSVC_SOFTWARE_DOWNLOAD_COMP
                             ("WSVC_SOFTWARE_DOWNLOAD_COMP", Globalspace.Soft_Global.Soft_EncKey, "SOFTWAREUPDTE", enccode,
@@ -197,7 +198,7 @@ namespace zalsania
                                 downfile.file_stream = Globalspace.Soft_Global.Decompress(downfile.file_stream);
                             }
 
-                            fs1 = new FileStream(f_partname, FileMode.Append, FileAccess.Write);
+                            fs1 = new FileStream(f_partname, FileMode.Create, FileAccess.Write);
                             fs1.Write(downfile.file_stream, 0, (int)downfile.file_c_size);
                             fs1.Close();
                         }
