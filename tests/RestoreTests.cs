@@ -18,7 +18,7 @@ namespace tests
         const string Done = "一键还原文件已经下载完毕。";
         Main_Form m;
         List<string> boxes = new List<string>();        // 出现过的消息框 ("[folder]" = 文件夹对话框)
-        Func<string, DialogResult> answer;              // 消息框的回答, 默认 "是"/"确定"
+        Func<string, DialogResult> answer;              // 消息框与文件夹对话框的回答, 默认 "是"/"确定"
         Action<Form> onDialog;                          // 其他模态窗口 (属性窗口)
         HashSet<Form> handed = new HashSet<Form>();
         Timer watch;
@@ -60,7 +60,7 @@ namespace tests
             File.AppendAllText(d + "/list.txt", string.Join("|", fid, name, data.Length, root, sub, type, 1, time, ftype) + "\n");
         }
 
-        // 模态循环中由定时器处理: 记下并回答消息框, 取消文件夹对话框 (SelectedPath 保持预设), 属性窗口交给 onDialog
+        // 模态循环中由定时器处理: 记下并回答消息框与文件夹对话框 (确定时选中预设的 SelectedPath), 属性窗口交给 onDialog
         void Dialogs()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
@@ -75,7 +75,7 @@ namespace tests
                 else if (f.GetType().Name == "DialogForm")
                 {
                     boxes.Add("[folder]");
-                    f.DialogResult = DialogResult.Cancel;
+                    f.DialogResult = answer != null ? answer("[folder]") : DialogResult.OK;
                 }
                 else if (onDialog != null && handed.Add(f))
                     f.BeginInvoke(onDialog, f);     // 不在定时器处理中运行: 确定按钮还会弹出消息框
@@ -170,16 +170,42 @@ namespace tests
         [Test]
         public void Restore_TwoFiles_ByteForByteAtSubFolder_LogAndDoneMessage()
         {
-            Open(3);
+            Seed("Z1", "empty.txt", new byte[0], @"C:\D", "", 1, 1, "2026-01-04 10:00:00");
+            Open(4);
             Item("big.bin").Checked = true;
             Click("button3_Click_1");
             Assert.AreEqual(new[] { "请选择保存文件的目录。", "[folder]" }, boxes);
             string dir = ChooseFolder();
             StringAssert.EndsWith(string.Format("共{0:n}G", (float)new DriveInfo("/").TotalSize / 1024 / 1024 / 1024), Client.Text(m, "Main_Restore_Driver_LB2"));
-            CollectionAssert.IsSubsetOf(new[] { "等待", "下载中" }, Restore("big.bin", "small.txt"));
+            // big.bin 的块上次已全部下载, 还未合并; 空文件也还原
+            Directory.CreateDirectory(dir + "/temp");
+            for (int i = 0; i < 3; i++) File.WriteAllBytes(dir + "/temp/B1-" + (i + 1), big.Skip(i * 1048576).Take(1048576).ToArray());
+            CollectionAssert.IsSubsetOf(new[] { "等待", "下载中" }, Restore("big.bin", "small.txt", "empty.txt"));
             CollectionAssert.AreEqual(big, File.ReadAllBytes(dir + "/big.bin"));
             CollectionAssert.AreEqual(small, File.ReadAllBytes(dir + "/sub/small.txt"));
-            Assert.AreEqual(2, Log("下载"));
+            Assert.AreEqual(0, new FileInfo(dir + "/empty.txt").Length);
+            Assert.AreEqual(3, Log("下载"));
+            // 设置页选还原目录时取消: 不换成对话框里留下的其他目录
+            Client.Page(m, "setup", "Main_Setup_Pan");
+            Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = Stand.Temp("other");
+            answer = t => DialogResult.Cancel;
+            Click("button2_Click_1");
+            Assert.AreEqual(dir, Client.Text(m, "Main_Setup_TB_DOWNDIR"));
+        }
+
+        [Test]
+        public void Restore_NotEnoughDiskSpace_FailsTheFileWithMessage()
+        {
+            long size = new DriveInfo("/").AvailableFreeSpace + 100 * 1048576L;      // 比可用空间大, 不超过单文件上限
+            File.WriteAllText(Stand.Data + "/accounts.txt", "demo|demo123|演示用户|svr1|5000000000|" + size + "|.ASP|.ASPX|25\n");
+            File.AppendAllText(Stand.Data + "/files/demo/list.txt", "H1|huge.bin|" + size + "|C:\\D||1|1|2026-01-04 10:00:00|1\n");
+            Open(4);
+            string dir = ChooseFolder();
+            Item("huge.bin").Checked = true;
+            Click("button3_Click_1");
+            Assert.IsTrue(Stand.Pump(() => boxes.Contains(dir.Substring(0, 3) + "磁盘空间不足") && Queue() == "huge.bin:失败", 20000), Queue());
+            Stand.Pump(() => false, 2000);
+            Assert.AreEqual("huge.bin:失败", Queue());
         }
 
         void Menu(string handler, string select)
@@ -239,6 +265,10 @@ namespace tests
             Restore("big.bin", "small.txt");
             Click("Main_Restore_TAB_BTN2_Click");
             Assert.AreEqual(new[] { "big.bin", "small.txt" }, Col(LV(3), 1));
+            // 文件列表按第 7 列排序后, 再按列数较少的下载列表的表头
+            Stand.Call(m, "Main_Restore_LV1_ColumnClick", LV(1), new ColumnClickEventArgs(6));
+            Stand.Call(m, "Main_Restore_LV3_ColumnClick", LV(3), new ColumnClickEventArgs(1));
+            Assert.AreEqual(new[] { "small.txt", "big.bin" }, Col(LV(3), 1));
             TreeNode types = TV(2).Nodes[0];
             Assert.AreEqual(new[] { "全部文件(2)", "无分类文件", "普通文件(1)", "常用软件", "我的图片(1)" }, Texts(types).Take(5).ToArray());
             Select(TV(2), types.Nodes[4]);

@@ -145,7 +145,7 @@ namespace jallevia
                 {
                     if (this.arr_command[1] == "7")
                     {
-                        ndx = 0;
+                        ndx = -1;//只有帐号一个参数
                         // Only rows with flag 9 are taken, oldest update first.
                         strSQL = "select fld_listid,fld_name,fld_fpath from tbl_dl_fileinfo where fld_acc=?  and fld_flag=9 order by fld_updtime asc";
                     }

@@ -453,6 +453,7 @@ namespace jallevia
         private void Fucn_BackUping_Th1()
         {
             // Same chunk bounds as in Func_BackUping_Check.
+        retry:
             Int64 bpos = (f_c_part1 - 1) * 1024L * 1024L;
             Int64 epos = f_c_part1 * 1024L * 1024L;
             Int64 bsize;
@@ -477,8 +478,9 @@ namespace jallevia
             string cki = string.Format("{0:D5}", f_c_part1);
             if (f_up_parts.IndexOf(cki) >= 0)
             {
+                arr_up_stat[f_c_part1] = 9;//服务器已有此块,标记为已完成
                 backuping1 = false;
-                th_backup1.Abort();
+                Thread.CurrentThread.Abort();
                 th_backup1 = null;
             }
             try
@@ -536,12 +538,12 @@ namespace jallevia
             {
             }
             b_data = null;
-            // A failed or thrown request is retried by calling this method again after 100 ms,
+            // A failed or thrown request is retried from the top of this method after 100 ms,
             // with the chunk re-read from disk.
             if (r_bool == false)//服务请求失败
             {
                 System.Threading.Thread.Sleep(100);
-                Fucn_BackUping_Th1();
+                goto retry;
             }
             else
             {
@@ -556,12 +558,12 @@ namespace jallevia
                 if (rs_json.r_code == "000")
                 {
                     //计算已传递的文件大小
-                    f_c_size = f_c_size + bsize;
+                    Interlocked.Add(ref f_c_size, bsize);
                     // Marking the chunk 9 before clearing backuping1 means the next claim loop
                     // sees it as done.
                     arr_up_stat[f_c_part1] = 9;//标记为已完成
                     backuping1 = false;
-                    th_backup1.Abort();
+                    Thread.CurrentThread.Abort();
                     th_backup1 = null;
                 }
                 else
@@ -575,6 +577,7 @@ namespace jallevia
         //线程二:分批备份02
         private void Fucn_BackUping_Th2()
         {
+        retry:
             Int64 bpos = (f_c_part2 - 1) * 1024L * 1024L;
             Int64 epos = f_c_part2 * 1024L * 1024L;
             Int64 bsize;
@@ -599,8 +602,9 @@ namespace jallevia
             string cki = string.Format("{0:D5}", f_c_part2);
             if (f_up_parts.IndexOf(cki) >= 0)
             {
+                arr_up_stat[f_c_part2] = 9;//服务器已有此块,标记为已完成
                 backuping2 = false;
-                th_backup2.Abort();
+                Thread.CurrentThread.Abort();
                 th_backup2 = null;
             }
             try
@@ -660,7 +664,7 @@ namespace jallevia
             if (r_bool == false)//服务请求失败
             {
                 System.Threading.Thread.Sleep(100);
-                Fucn_BackUping_Th2();
+                goto retry;
             }
             else
             {
@@ -672,10 +676,10 @@ namespace jallevia
                 if (rs_json.r_code == "000")
                 {
                     //计算已传递的文件大小
-                    f_c_size = f_c_size + bsize;
+                    Interlocked.Add(ref f_c_size, bsize);
                     arr_up_stat[f_c_part2] = 9;//标记为已完成
                     backuping2 = false;
-                    th_backup2.Abort();
+                    Thread.CurrentThread.Abort();
                     th_backup2 = null;
                 }
                 else
@@ -780,6 +784,7 @@ namespace jallevia
         //删除部分
         private void TSITEM_BAK_CMS_DELETE_Click(object sender, EventArgs e)
         {
+            if (Main_BackUp_LV.SelectedItems.Count == 0) return;
             int f_listid = Convert.ToInt32(Main_BackUp_LV.SelectedItems[0].SubItems[7].Text);
             Func_Upd_Del_Fail(f_listid);
             Func_UPDListView();
@@ -808,7 +813,7 @@ namespace jallevia
                 if (e.Button == MouseButtons.Left){
                     if (Main_BackUp_LV.SelectedItems[0].SubItems[6].Text != "失败")
                     {
-                        Func_File_BackUp_Stop();
+                        toolStripMenuItem1_Click(sender, e);//同菜单的停止,已成功的不停止
                     }
                     else
                     {
@@ -923,9 +928,10 @@ namespace jallevia
         //设置文件上传来源目录
         private void Func_SetBackUp_Folder()
         {
-            folderBrowserDialog1.ShowDialog();
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                return;
             string pstr = folderBrowserDialog1.SelectedPath.ToString().Trim();
-            // A cancelled dialog leaves the path empty, so nothing is saved. A chosen path is kept
+            // A cancelled dialog or an empty path saves nothing. A chosen path is kept
             // in memory, shown on the form and written under the eBAK key.
             if (pstr != "")
             {
@@ -962,6 +968,7 @@ namespace jallevia
             driver_info();
             //设置导航区为还原式
             string f_path = Application.StartupPath + "/UI/bg_restore1";
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = Image.FromFile(f_path);
 
             //Main_Restore_Pan
@@ -1000,6 +1007,7 @@ namespace jallevia
         {
             //设置导航区为还原式
            string f_path = Application.StartupPath + "/UI/bg_restore1";
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = Image.FromFile(f_path);
 
             //Main_Restore_Pan
@@ -1012,6 +1020,7 @@ namespace jallevia
         {
              //设置导航区为还原式
             string f_path = Application.StartupPath + "/UI/bg_restore2";
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = Image.FromFile(f_path);
 
             //Main_Restore_Pan

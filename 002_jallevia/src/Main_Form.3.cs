@@ -158,7 +158,7 @@ namespace jallevia
                 {
                     // Percent is rounded up, so any started file shows at least 1. A zero size,
                     // null or non-numeric value throws into the catch and shows 0.
-                    l_per = (int)Math.Ceiling(Convert.ToDouble(DataReader["fld_dl_fsize"]) * Convert.ToDouble(100) / Convert.ToDouble(DataReader["fld_size"]));
+                    l_per = checked((int)Math.Ceiling(Convert.ToDouble(DataReader["fld_dl_fsize"]) * Convert.ToDouble(100) / Convert.ToDouble(DataReader["fld_size"])));
                 }
                 catch
                 {
@@ -670,9 +670,9 @@ namespace jallevia
         //设定的一键还原的工作目录
         private void Func_SetRestore_Folder()
         {
-            // A cancelled dialog leaves SelectedPath unchanged, so the previous choice may be
-            // applied again; an empty path changes nothing.
-            folderBrowserDialog1.ShowDialog();
+            // A cancelled dialog or an empty path changes nothing.
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                return;
             string folder;
             folder = folderBrowserDialog1.SelectedPath.ToString().Trim();
             if (folder != "")

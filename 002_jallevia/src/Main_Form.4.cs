@@ -230,7 +230,7 @@ namespace jallevia
                         break;
                 }
 
-                int p = (int)((r_f_c_size * 100L) / r_f_t_size);
+                int p = r_f_t_size > 0 ? (int)((r_f_c_size * 100L) / r_f_t_size) : 0;
                 Main_Restore_SS_Bar.Value = p >= 100 ? 100 : p;
                 Main_Restore_SS_Lab2.Text = r_f_c_size.ToString() + "/" + r_f_t_size.ToString() + "(" + p.ToString() + "%)";
                 TimeSpan t = DateTime.Now - r_f_bg_time;
@@ -239,7 +239,7 @@ namespace jallevia
                 {
                     if (r_f_c_size > 0)
                     {
-                        r = (int)((r_f_c_size + 1024 * 1024) / t.TotalSeconds);
+                        r = (int)((r_f_c_size) / t.TotalSeconds);
                     }
                     else
                     {
@@ -280,9 +280,14 @@ namespace jallevia
             {
                 Thread.Sleep(500);
             }
-            wsvc_restore.Abort();
-            wsvc_restore.Dispose();
-            th_restore.Abort();
+            //第一个文件就磁盘空间不足时,还没有创建下载服务
+            if (wsvc_restore != null)
+            {
+                wsvc_restore.Abort();
+                wsvc_restore.Dispose();
+            }
+            //只结束本线程,th_restore 可能已是计时器启动的下一个下载线程
+            Thread.CurrentThread.Abort();
             th_restore = null;
         }
 
@@ -292,12 +297,13 @@ namespace jallevia
             r_f_c_part = 1;
             wsvc_restore.Abort();
             wsvc_restore.Dispose();
-            th_restore.Abort();
+            Thread.CurrentThread.Abort();
             th_restore = null;
         }
 
         private void Func_Restoreing()
         {
+        retry:
             string path = Soft_Global.Download_Path + "\\temp";
             long tsize; long asize;
             string drive = Soft_Global.Download_Path.Substring(0, 3);
@@ -340,7 +346,8 @@ namespace jallevia
             {
                 arr_dl_stat[r_f_c_part] = 0;
             }
-            if (arr_dl_stat[r_f_c_part] == 0)
+            //已下载的块跳过; 全部块都已下载时不再跳过, 下载当前块后合并
+            if (arr_dl_stat[r_f_c_part] == 0 && Array.IndexOf(arr_dl_stat, 1, 1, r_f_t_part) > 0)
             {
                 if (r_f_c_part < r_f_t_part)
                 {
@@ -351,7 +358,7 @@ namespace jallevia
                 {
                     r_f_c_part = 1;
                 }
-                Func_Restoreing();
+                goto retry;
             }
 
             tchk_ret = false;
@@ -374,8 +381,7 @@ namespace jallevia
             if (tchk_ret == false)
             {                
                 Thread.Sleep(100);
-                Func_Restoreing();
-                return;
+                goto retry;
             }
             if (r_files_download_comp.r_code == "000")
             {
@@ -387,7 +393,7 @@ namespace jallevia
                 }
                 
                 FileStream f_sw_st;
-                if (r_f_t_part == 1)
+                if (r_f_t_part <= 1)//单块文件(空文件为 0 块)直接写入目标文件
                 {
                     f_sw_st = new FileStream(tffname, FileMode.Create, FileAccess.Write);
                     f_sw_st.Write(r_files_download_comp.file_stream, 0, (int)r_files_download_comp.file_c_size);
@@ -656,7 +662,7 @@ namespace jallevia
                     }
                     else
                     {
-                        Func_File_Restore_Stop();
+                        toolStripMenuItem4_Click(sender, e);//同菜单的停止,已成功的不停止
                     }
                 }
             } 
@@ -731,6 +737,8 @@ namespace jallevia
             TreeNode mt1treenode = Main_Restore_TV2.Nodes[1];
             v_sql = "select distinct left(fld_fpath,2) as root from tbl_dl_fileinfo"
                   + " where fld_acc=? and fld_flag=9 order by left(fld_fpath,2) asc";
+            oAccessConnection.Close();
+            oAccessConnection.Dispose();
             oAccessConnection = new OleDbConnection(Soft_Global.Soft_DBConn);
             oAccessConnection.Open();
             oAccessCommand = new OleDbCommand();

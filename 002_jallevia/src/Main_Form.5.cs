@@ -15,6 +15,7 @@ namespace jallevia
     {
         public bool sort;
         public int currentCol = -1;
+        public ListView currentCol_LV;  //currentCol 所在的列表
 
 
         public Point mouseOffset;
@@ -129,6 +130,8 @@ namespace jallevia
             // left(fld_root,2) keeps the drive part, such as "C:". This becomes the tag "PATH|C:"
             // and forms the first level of the folder branch.
             sql = "select distinct left(fld_root,2) as root from tbl_dl_svr_fileinfo where fld_acc=?  order by left(fld_root,2) asc";
+            cn.Close();
+            cn.Dispose();
              cn = new OleDbConnection(Globalspace.Soft_Global.Soft_DBConn);
             cn.Open();
             cmd = new OleDbCommand();
@@ -162,7 +165,8 @@ namespace jallevia
 
         private void Func_Setup_BKFolder()
         {
-            folderBrowserDialog1.ShowDialog();
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                return;
 
             // An empty selection leaves the textbox as it was.
             String tempstr = folderBrowserDialog1.SelectedPath.ToString().Trim();
@@ -193,7 +197,8 @@ namespace jallevia
 
         private void Func_Setup_RestoreFolder()
         {
-            folderBrowserDialog1.ShowDialog();
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                return;
 
             String tempstr = folderBrowserDialog1.SelectedPath.ToString().Trim();
             if (tempstr != "")
@@ -274,8 +279,8 @@ namespace jallevia
 
             int _listview_counts = _listview.Items.Count;
 
-            //之前点击过  
-            if (currentCol != -1)
+            //之前点击过本列表  
+            if (currentCol != -1 && currentCol_LV == _listview)
             {
                 for (int i = 0; i < _listview_counts; i++)
                 {
@@ -294,6 +299,7 @@ namespace jallevia
                 _listview.Items[i].UseItemStyleForSubItems = false;
                 _listview.Items[i].SubItems[e.Column].BackColor = Color.WhiteSmoke;
                 currentCol = e.Column;
+                currentCol_LV = _listview;
             }
  
 

@@ -232,6 +232,7 @@ namespace jallevia
             // Image.FromFile throws if the file is missing, and it keeps the file open while the
             // image is in use.
             string BackFile = Application.StartupPath + "/UI/bg_backup";
+            if (BackgroundImage != null) BackgroundImage.Dispose();
             BackgroundImage = System.Drawing.Image.FromFile(BackFile);
             Main_BackUp_Pan.Location = new Point(27, 222);
             Main_BackUp_Pan.Visible = true;
@@ -299,9 +300,9 @@ namespace jallevia
             }
              
             // tmr_filemonitor_check_Tick reads this flag to decide whether a new pass may be
-            // started.
+            // started. Only this thread is ended: th_filemonitor may already hold the next pass.
             th_filemonitor_end = true;
-            th_filemonitor.Abort();
+            System.Threading.Thread.CurrentThread.Abort();
             th_filemonitor = null;
         }
 

@@ -15,7 +15,7 @@ namespace jallevia.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://www.fileservice.example/miravel_webservice/miravelService.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.fileservice.example/miravel_webservice/miravelService.asmx")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         public string miravel_miravelWebService_miravelService {
             get {
@@ -35,7 +35,7 @@ namespace jallevia.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://{0}.backupsvc.example/miravel_webservice/miravelService.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://{0}.backupsvc.example/miravel_webservice/miravelService.asmx")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         public string backup_list_url {
             get {
@@ -45,7 +45,7 @@ namespace jallevia.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://{0}.backup-host.example/miravel_webservice/miravelService.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://{0}.backup-host.example/miravel_webservice/miravelService.asmx")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         public string backup_download_url {
             get {
