@@ -452,8 +452,8 @@ namespace jallevia
         //线程一:分批备份01
         private void Fucn_BackUping_Th1()
         {
-            // Same chunk bounds as in Func_BackUping_Check.
         retry:
+            // Same chunk bounds as in Func_BackUping_Check.
             Int64 bpos = (f_c_part1 - 1) * 1024L * 1024L;
             Int64 epos = f_c_part1 * 1024L * 1024L;
             Int64 bsize;
