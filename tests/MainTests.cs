@@ -19,7 +19,7 @@ namespace tests
             string sp = Application.StartupPath;
             Stand.Copy(Path.Combine(Stand.Root, "bin/UI"), Path.Combine(sp, "UI"));
             File.Delete(Path.Combine(sp, "data.mdb"));
-            Stand.Sh("sqlite3 '" + sp + "/data.mdb' < '" + Stand.Root + "/002_jallevia/src/data.sql'");
+            Stand.Sh("sqlite3 '" + sp + "/data.mdb' < '" + Stand.Root + "/jallevia/data.sql'");
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\eBAK", false);
             Soft_Global.GetDBConn(sp);
             Soft_Global.Auto_BackUp = "0";
