@@ -182,7 +182,7 @@ namespace jallevia
             if (ndx == 1)
                 cmd.Parameters.Add("@ftype", OleDbType.Integer).Value = Convert.ToInt32(this.arr_command[1]);
             if (ndx == 2)
-                cmd.Parameters.Add("@fpath", OleDbType.VarChar, 255).Value = this.arr_command[1].ToString();
+                cmd.Parameters.Add("@fpath", OleDbType.VarChar, 255).Value = this.arr_command[1];
             OleDbDataReader objRS = cmd.ExecuteReader();
             while (objRS.Read())
             {

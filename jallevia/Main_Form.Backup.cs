@@ -930,7 +930,7 @@ namespace jallevia
         {
             if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
                 return;
-            string pstr = folderBrowserDialog1.SelectedPath.ToString().Trim();
+            string pstr = folderBrowserDialog1.SelectedPath.Trim();
             // A cancelled dialog or an empty path saves nothing. A chosen path is kept
             // in memory, shown on the form and written under the eBAK key.
             if (pstr != "")

@@ -78,7 +78,7 @@ namespace jallevia
             string commandtext;
             // Que_Lists caps how many unfinished rows are shown; finished rows (flag 9) are left
             // out of this list.
-            commandtext = "select top " + Convert.ToInt32(Globalspace.Soft_Global.Que_Lists) + " fld_listid,fld_fid,fld_name,fld_size,fld_fpath,fld_type,fld_flag,fld_updtime,fld_dl_fsize from tbl_dl_fileinfo where fld_acc=? and fld_rest_path=? and fld_flag<>9 order by fld_updtime asc";
+            commandtext = "select top " + Globalspace.Soft_Global.Que_Lists + " fld_listid,fld_fid,fld_name,fld_size,fld_fpath,fld_type,fld_flag,fld_updtime,fld_dl_fsize from tbl_dl_fileinfo where fld_acc=? and fld_rest_path=? and fld_flag<>9 order by fld_updtime asc";
 
 
 
@@ -288,7 +288,7 @@ namespace jallevia
             }
             if (ctp == 2)
             {
-                Cmd.Parameters.Add("@fpath", System.Data.OleDb.OleDbType.VarChar, 255).Value = comd[1].ToString();
+                Cmd.Parameters.Add("@fpath", System.Data.OleDb.OleDbType.VarChar, 255).Value = comd[1];
             }
             System.Data.OleDb.OleDbDataReader DataReader;
             DataReader = Cmd.ExecuteReader();
@@ -604,7 +604,7 @@ namespace jallevia
             }
             if (ctp == 2)
             {
-                Cmd.Parameters.Add("@root_path", System.Data.OleDb.OleDbType.VarChar, 255).Value = comd[1].ToString();
+                Cmd.Parameters.Add("@root_path", System.Data.OleDb.OleDbType.VarChar, 255).Value = comd[1];
             }
             System.Data.OleDb.OleDbDataReader DataReader;
             DataReader = Cmd.ExecuteReader();
@@ -674,7 +674,7 @@ namespace jallevia
             if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
                 return;
             string folder;
-            folder = folderBrowserDialog1.SelectedPath.ToString().Trim();
+            folder = folderBrowserDialog1.SelectedPath.Trim();
             if (folder != "")
             {
                 Globalspace.Soft_Global.Download_Path = folder;

@@ -169,7 +169,7 @@ namespace jallevia
                 return;
 
             // An empty selection leaves the textbox as it was.
-            String tempstr = folderBrowserDialog1.SelectedPath.ToString().Trim();
+            String tempstr = folderBrowserDialog1.SelectedPath.Trim();
             if (tempstr != "")
             {
                 Main_Setup_TB_UPDIR.Text = tempstr;
@@ -200,7 +200,7 @@ namespace jallevia
             if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
                 return;
 
-            String tempstr = folderBrowserDialog1.SelectedPath.ToString().Trim();
+            String tempstr = folderBrowserDialog1.SelectedPath.Trim();
             if (tempstr != "")
             {
                 Main_Setup_TB_DOWNDIR.Text = tempstr; 
@@ -436,7 +436,7 @@ namespace jallevia
 
                         Main_Restore_TV1_Node = new TreeNode();
                         Main_Restore_TV1_Node.ImageIndex = 2;
-                        Main_Restore_TV1_Node.Text = spath[0].ToString();
+                        Main_Restore_TV1_Node.Text = spath[0];
                         Main_Restore_TV1_Node.Tag = "PATH|" + _path + spath[0];
                         Main_Restore_TV1.SelectedNode.Nodes.Add(Main_Restore_TV1_Node);
                     }
@@ -580,7 +580,7 @@ namespace jallevia
 
                         Main_Restore_TV1_Node = new TreeNode();
                         Main_Restore_TV1_Node.ImageIndex = 2;
-                        Main_Restore_TV1_Node.Text = spath[0].ToString();
+                        Main_Restore_TV1_Node.Text = spath[0];
                         Main_Restore_TV1_Node.Tag = "PATH|" + _path + spath[0];
                         Main_Restore_TV2.SelectedNode.Nodes.Add(Main_Restore_TV1_Node);
                     }

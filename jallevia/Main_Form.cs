@@ -24,7 +24,7 @@ namespace jallevia
             Main_Setup_Info4.Text = (Globalspace.Soft_Global.User_Max_file /1000000).ToString() + "M";
             // This turns the stored extension list into a wildcard list. For example, ".exe|.bat"
             // becomes "*.exe;*.bat".
-            Main_Setup_Info5.Text = Globalspace.Soft_Global.User_UnAllow_Ext.ToString().Replace("|",";").Replace(".","*.");
+            Main_Setup_Info5.Text = Globalspace.Soft_Global.User_UnAllow_Ext.Replace("|",";").Replace(".","*.");
             // This shows used and total space in the same truncated decimal megabytes as the
             // single-file limit.
             Main_Setup_Info6.Text = (Globalspace.Soft_Global.User_Space/1000000).ToString() + "M/" + (Globalspace.Soft_Global.User_Max_Space/1000000).ToString() + "M";

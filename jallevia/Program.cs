@@ -24,11 +24,11 @@ namespace jallevia
                 if (args.Length > 0)
                 {
                     updateargs = args[0];
-                    if (args[0].Split('|')[0].ToString() == "UPDATED")
+                    if (args[0].Split('|')[0] == "UPDATED")
                     {
                         if (args[0].Split('|').Length == 2)
                         {
-                            Soft_Global.Soft_Now_Ver = (args[0].Split('|')[1].ToString());
+                            Soft_Global.Soft_Now_Ver = args[0].Split('|')[1];
                             Application.EnableVisualStyles();
                             Application.SetCompatibleTextRenderingDefault(false);
                             Application.Run(new Login_Form());

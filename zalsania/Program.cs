@@ -21,14 +21,14 @@ namespace zalsania
             {
                 string para1 = args[0];
 
-                if (para1.Split('|')[0].ToString() == "UPDATE")
+                if (para1.Split('|')[0] == "UPDATE")
                 {
                     //UPDATE|项目名|更新网址|KEY
                     if (para1.Split('|').Length == 4) 
                     {
-                        Globalspace.Soft_Global.Soft_OrigVer = para1.Split('|')[1].ToString();
-                        Globalspace.Soft_Global.Soft_Broad_Url = para1.Split('|')[2].ToString();
-                        Globalspace.Soft_Global.Soft_EncKey = para1.Split('|')[3].ToString();
+                        Globalspace.Soft_Global.Soft_OrigVer = para1.Split('|')[1];
+                        Globalspace.Soft_Global.Soft_Broad_Url = para1.Split('|')[2];
+                        Globalspace.Soft_Global.Soft_EncKey = para1.Split('|')[3];
 
                         System.Windows.Forms.Application.EnableVisualStyles();
                         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
@@ -96,7 +96,7 @@ namespace zalsania
 
         public static void Update_Close()
         {
-            string filename_exe = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath.ToString(), "Main.exe");
+            string filename_exe = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Main.exe");
             try
             {
                 string pm = "UPDATED|" + Globalspace.Soft_Global.Soft_Now_Ver;

@@ -172,7 +172,7 @@ namespace zalsania
                     Convert.ToDouble(f_buffer * 1024));
 
                 f_realname = Globalspace.Soft_Global.Soft_Now_Ver + ".EXE";
-                f_filepath = System.Windows.Forms.Application.StartupPath.ToString() + "/UPDATE";
+                f_filepath = System.Windows.Forms.Application.StartupPath + "/UPDATE";
 
                 if (!Directory.Exists(f_filepath))
                 {
@@ -269,7 +269,7 @@ namespace zalsania
             status_ret = true;
             try
             {
-                ex_file = System.Windows.Forms.Application.StartupPath.ToString() +
+                ex_file = System.Windows.Forms.Application.StartupPath +
                     "\\UPDATE\\" + f_realname;
 
                 if (File.Exists(ex_file))
@@ -280,7 +280,7 @@ namespace zalsania
                 for (int i = 1; i <= f_parts; i++)
                 {
                     f_partname = f_realname + "_" + i.ToString();
-                    f_partname = System.Windows.Forms.Application.StartupPath.ToString() + 
+                    f_partname = System.Windows.Forms.Application.StartupPath + 
                         "\\UPDATE\\" + f_partname;
                     
                     if (File.Exists(f_partname))
@@ -310,7 +310,7 @@ namespace zalsania
 
             if (status_ret)
             {
-                string ex_path = System.Windows.Forms.Application.StartupPath.ToString();
+                string ex_path = System.Windows.Forms.Application.StartupPath;
                 Program.Update_Ex_File(ex_file, ex_path);
             }
             
