@@ -215,9 +215,7 @@ namespace jallevia
         private void Func_Dele_File(int lid, string fname, string fpath)
         {
             string fullpath;
-            int listid;
             fullpath = fpath + "\\" + fname;
-            listid = lid;
             if (System.IO.File.Exists(fullpath))
             {
                 try
@@ -237,7 +235,7 @@ namespace jallevia
             }
             // The database record is removed whatever the outcome, so missing or undeletable files
             // also drop out of the queue; only the log keeps the failure.
-            this.Func_Restore_Dele_FileRec(listid);
+            this.Func_Restore_Dele_FileRec(lid);
         }
 
         #endregion

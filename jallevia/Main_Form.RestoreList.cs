@@ -553,7 +553,6 @@ namespace jallevia
         //获取在线文件列表
         private void Main_Restore_SVRFile_List(string command)
         {
-            string commandstr = command;
             int fsize;
             //载入文件列表
 
@@ -562,7 +561,7 @@ namespace jallevia
             string[] comd;
             int ctp;
 
-            comd = commandstr.Split('|');
+            comd = command.Split('|');
             if ((comd.Length != 2) || (comd[0] != "TYPE" && comd[0] != "PATH"))
             {
                 ctp = 0;

@@ -248,8 +248,7 @@ namespace jallevia
         //列表排序
         private void listView_order(object sender, ColumnClickEventArgs e)
         {
-            ListView _listview = new ListView();
-            _listview = (ListView)sender;
+            ListView _listview = (ListView)sender;
             String a;
             a = "▼";
             String b;
@@ -754,9 +753,7 @@ namespace jallevia
                 // Stores the negated click point inside the label, which MouseMove adds to the
                 // cursor's screen position. Clicking at (10,5) places the form at the cursor minus
                 // (10,5).
-                int num = -e.X;
-                int num1 = -e.Y;
-                mouseOffset = new Point(num, num1);
+                mouseOffset = new Point(-e.X, -e.Y);
                 isMouseDown = true;
                 return;
             }
