@@ -701,22 +701,22 @@ namespace jallevia
         private void Func_Upd_Fsize(int lid, long fsize)
         {
             //更新状态
-            string shift_lvstr2 = "update tbl_upload_fileinfo set fld_up_fsize=? where fld_listid=?";
-            OleDbConnection shift_lvconn = new OleDbConnection(Globalspace.Soft_Global.Soft_DBConn);
-            shift_lvconn.Open();
-            OleDbCommand shift_lvcmd = new OleDbCommand();
-            shift_lvcmd.Connection = shift_lvconn;
-            shift_lvcmd.CommandType = CommandType.Text;
-            shift_lvcmd.CommandText = shift_lvstr2;
+            string sql_upd = "update tbl_upload_fileinfo set fld_up_fsize=? where fld_listid=?";
+            OleDbConnection myConn_upd = new OleDbConnection(Globalspace.Soft_Global.Soft_DBConn);
+            myConn_upd.Open();
+            OleDbCommand myCommand_upd = new OleDbCommand();
+            myCommand_upd.Connection = myConn_upd;
+            myCommand_upd.CommandType = CommandType.Text;
+            myCommand_upd.CommandText = sql_upd;
             // OLE DB binds ? placeholders by position, not by name, so the parameters must be
             // added in the same order as in the SQL. The size is stored as text.
-            shift_lvcmd.Parameters.Add("@up_fsize", OleDbType.VarChar, 255).Value = fsize.ToString();
-            shift_lvcmd.Parameters.Add("@listid", OleDbType.Integer).Value = lid;
+            myCommand_upd.Parameters.Add("@up_fsize", OleDbType.VarChar, 255).Value = fsize.ToString();
+            myCommand_upd.Parameters.Add("@listid", OleDbType.Integer).Value = lid;
 
-            shift_lvcmd.ExecuteNonQuery();
-            shift_lvcmd.Dispose();
-            shift_lvconn.Close();
-            shift_lvconn.Dispose();
+            myCommand_upd.ExecuteNonQuery();
+            myCommand_upd.Dispose();
+            myConn_upd.Close();
+            myConn_upd.Dispose();
         }
         #region/*-------文件备份列表状态管理-------*/
         #region/*-------文件备份操作--停止-------*/

@@ -436,13 +436,13 @@ namespace jallevia
                 myTable.Columns.Add("fld_ftype");
                 DataRow myRow;
 
-                XmlDocument xxtc = new XmlDocument();
+                XmlDocument xml_doc = new XmlDocument();
                 // Bytes are decoded with the system default code page, so the server must send
                 // text in that encoding.
-                xxtc.LoadXml(Encoding.Default.GetString(r_filelist_comp.xml_list));
+                xml_doc.LoadXml(Encoding.Default.GetString(r_filelist_comp.xml_list));
                 // Each ITEM element is read by child position, 0 to 8; a missing or reordered
                 // child throws or stores the wrong field.
-                XmlNodeList k = xxtc.GetElementsByTagName("ITEM");
+                XmlNodeList k = xml_doc.GetElementsByTagName("ITEM");
                 for (int i = 0; i < k.Count; i++)
                 {
                     myRow = myTable.NewRow();

@@ -249,10 +249,8 @@ namespace jallevia
         private void listView_order(object sender, ColumnClickEventArgs e)
         {
             ListView _listview = (ListView)sender;
-            String a;
-            a = "▼";
-            String b;
-            b = "▲";
+            String arrow_down = "▼";
+            String arrow_up = "▲";
             // One sort flag is shared by all lists and columns, so any header click flips the
             // direction, even on a new column. ▲ marks true and ▼ marks false.
             if (sort == false)
@@ -261,15 +259,15 @@ namespace jallevia
                 String _txt = _listview.Columns[e.Column].Text;
                 // Existing arrows and leading spaces are stripped before the new arrow is added,
                 // so headers never stack arrows.
-                String c = _txt.TrimStart('▼', '▲', ' ');
-                _listview.Columns[e.Column].Text = b + c;
+                String title = _txt.TrimStart('▼', '▲', ' ');
+                _listview.Columns[e.Column].Text = arrow_up + title;
             }
             else if (sort == true)
             {
                 sort = false;
                 String _txt = _listview.Columns[e.Column].Text;
-                String d = _txt.TrimStart('▼', '▲', ' ');
-                _listview.Columns[e.Column].Text = a + d;
+                String title = _txt.TrimStart('▼', '▲', ' ');
+                _listview.Columns[e.Column].Text = arrow_down + title;
             }
 
             //添加自定义排序            
@@ -330,37 +328,37 @@ namespace jallevia
 
             Globalspace.Soft_Global.drive_info(path, out TotalSize, out TotalFreeSpace);
 
-            int dbv1;
+            int percent;
             if (TotalSize == 0)
             {
-                dbv1 = 0;
+                percent = 0;
             }
             else
             {
                 // Free space as a whole percent, computed in long before the cast. 50 GB free of
                 // 200 GB gives 25.
-                dbv1 = (int)(TotalFreeSpace * 100 / TotalSize);
+                percent = (int)(TotalFreeSpace * 100 / TotalSize);
             }
 
 
-            dbv1 = (dbv1 >= 100) ? 100 : dbv1;
+            percent = (percent >= 100) ? 100 : percent;
             // Turns free space into used space, so the bar shows 75 for the example above. A zero
             // total size shows 100.
-            dbv1 = 100 - dbv1;
+            percent = 100 - percent;
 
-            Main_Restore_Driver_Bar1.Value = (dbv1 >= 100) ? 100 : dbv1;
+            Main_Restore_Driver_Bar1.Value = (percent >= 100) ? 100 : percent;
 
 
  
 
             // Converts bytes to gigabytes in 1024-based steps. The "n" format then prints two
             // decimals in the current culture.
-            float dbv2 = (float)TotalSize / 1024 / 1024 / 1024;
-            float dbv3 = (float)TotalFreeSpace / 1024 / 1024 / 1024;
+            float total_gb = (float)TotalSize / 1024 / 1024 / 1024;
+            float free_gb = (float)TotalFreeSpace / 1024 / 1024 / 1024;
 
             Main_Restore_Driver_LB1.Text = String.Format("本地磁盘({0})", Globalspace.Soft_Global.Download_Path.Substring(0, 2));
 
-            Main_Restore_Driver_LB2.Text = String.Format("{0:n}G可用,共{1:n}G",dbv3,dbv2);
+            Main_Restore_Driver_LB2.Text = String.Format("{0:n}G可用,共{1:n}G",free_gb,total_gb);
 
            
 
@@ -565,7 +563,7 @@ namespace jallevia
                 OleDbDataReader odr = cmd.ExecuteReader();
 
 
-                TreeNode Main_Restore_TV1_Node;
+                TreeNode Main_Restore_TV2_Node;
                 String temppath = "";
                 while (odr.Read())
                 {
@@ -577,11 +575,11 @@ namespace jallevia
                     {
                         temppath = spath[0];
 
-                        Main_Restore_TV1_Node = new TreeNode();
-                        Main_Restore_TV1_Node.ImageIndex = 2;
-                        Main_Restore_TV1_Node.Text = spath[0];
-                        Main_Restore_TV1_Node.Tag = "PATH|" + _path + spath[0];
-                        Main_Restore_TV2.SelectedNode.Nodes.Add(Main_Restore_TV1_Node);
+                        Main_Restore_TV2_Node = new TreeNode();
+                        Main_Restore_TV2_Node.ImageIndex = 2;
+                        Main_Restore_TV2_Node.Text = spath[0];
+                        Main_Restore_TV2_Node.Tag = "PATH|" + _path + spath[0];
+                        Main_Restore_TV2.SelectedNode.Nodes.Add(Main_Restore_TV2_Node);
                     }
 
                 }
