@@ -274,7 +274,7 @@ namespace jallevia
             while (BackUping_OK == false)
             {
                 System.Threading.Thread.Sleep(100);
-                if (Fucn_BackUping_Finish() == true)//全部完成了
+                if (Func_BackUping_Finish() == true)//全部完成了
                 {
                     Func_Upd_FileStatus(f_listid, 9, 2);
                     Func_Upd_Log(f_name, "备份", f_wsvc_ret);
@@ -286,12 +286,12 @@ namespace jallevia
                     //线程一
                     if (backuping1 == false)
                     {
-                        f_c_part1 = Fucn_BackUping_Part();
+                        f_c_part1 = Func_BackUping_Part();
                         // 0 means no chunk is left in state 0, because chunk numbers start at 1.
                         if (f_c_part1 != 0)
                         {
                             backuping1 = true;
-                            th_backup1 = new Thread(new ThreadStart(Fucn_BackUping_Th1));
+                            th_backup1 = new Thread(new ThreadStart(Func_BackUping_Th1));
                             th_backup1.IsBackground = true;
                             th_backup1.Start();
                         }
@@ -304,11 +304,11 @@ namespace jallevia
                         //第二线程
                         if (backuping2 == false)
                         {
-                            f_c_part2 = Fucn_BackUping_Part();
+                            f_c_part2 = Func_BackUping_Part();
                             if (f_c_part2 != 0)
                             {
                                 backuping2 = true;
-                                th_backup2 = new Thread(new ThreadStart(Fucn_BackUping_Th2));
+                                th_backup2 = new Thread(new ThreadStart(Func_BackUping_Th2));
                                 th_backup2.IsBackground = true;
                                 th_backup2.Start();
                             }
@@ -322,7 +322,7 @@ namespace jallevia
         /// 检查是否全部备份完成了
         /// </summary>
         /// <returns></returns>
-        private bool Fucn_BackUping_Finish()
+        private bool Func_BackUping_Finish()
         {
             bool r = true;
             for (int i = 1; i <= f_t_part; i++)
@@ -339,7 +339,7 @@ namespace jallevia
         /// 获取一个要备份的数据序号
         /// </summary>
         /// <returns></returns>
-        private int Fucn_BackUping_Part()
+        private int Func_BackUping_Part()
         {
             int r = 0;
             for (int i = 1; i <= f_t_part; i++)
@@ -450,7 +450,7 @@ namespace jallevia
 
 
         //线程一:分批备份01
-        private void Fucn_BackUping_Th1()
+        private void Func_BackUping_Th1()
         {
         retry:
             // Same chunk bounds as in Func_BackUping_Check.
@@ -575,7 +575,7 @@ namespace jallevia
             }
         }
         //线程二:分批备份02
-        private void Fucn_BackUping_Th2()
+        private void Func_BackUping_Th2()
         {
         retry:
             Int64 bpos = (f_c_part2 - 1) * 1024L * 1024L;

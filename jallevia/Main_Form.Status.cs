@@ -478,12 +478,12 @@ namespace jallevia
             // selection just shows a prompt.
             if (sftype[0] == "TYPE" || sftype[0] == "PATH")
             {
-                BATCH_DELE chlid = new BATCH_DELE();
+                BATCH_DELE child = new BATCH_DELE();
  
-                chlid.ftype = r_f_type;
+                child.ftype = r_f_type;
                 // optype is 1 from the delete menu item and 0 from the cancel item.
-                chlid.optype = optype;
-                chlid.ShowDialog();
+                child.optype = optype;
+                child.ShowDialog();
                 Main_Restore_SVRFile_List(r_f_type);
             }   
             else
@@ -502,10 +502,10 @@ namespace jallevia
             String[] sftype = ftype.Split('|');
             if (sftype[0] == "TYPE" || sftype[0] == "PATH")
             {
-                BATCH_PRO chlid = new BATCH_PRO();
+                BATCH_PRO child = new BATCH_PRO();
             
-                chlid.ftype = r_f_type;
-                chlid.ShowDialog();
+                child.ftype = r_f_type;
+                child.ShowDialog();
                 Main_Restore_SVRFile_List(r_f_type);
                 // The tree is rebuilt along with the list so that category and folder counts
                 // follow the adjustment.
