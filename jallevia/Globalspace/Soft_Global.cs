@@ -7,7 +7,7 @@ using Microsoft.Win32;
 
 namespace Globalspace
 {
-    //主程序(Main.exe)使用的全局变量与函数,与 001 部分合为同一个类
+    //主程序(Main.exe)使用的全局变量与函数,与 Globalspace/Soft_Global.cs (升级程序也编译它) 合为同一个类
     public partial class Soft_Global
     {
         public static string User_acc = "";  //已登录帐号
